@@ -21,6 +21,10 @@ namespace Models
         public decimal SalePoint { get; set; }
         public DateTime TicketTime { get; set; }
         public List<TicketDetails> ChanceList { get; set; }
+        public List<TicketDetails> Details { get; set; }
+        public decimal TotalAmount { get; set; }
+        public bool AutoClaim { get; set; }
+        public List<int> GameIDLists { get; set; }
 
         public partial class TicketDetails
         {
@@ -29,6 +33,10 @@ namespace Models
             public bool IsWinChance { get; set; }
             public string NumberName { get; set; }
             public short Quantity { get; set; }
+            public int ChanceID { get; set; }
+            public string Item { get; set; }
+            public int Point { get; set; }
+            public int Qnty { get; set; }
         }
     }
 }

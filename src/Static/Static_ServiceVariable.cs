@@ -39,7 +39,8 @@ namespace Static
         public static string ServiceRequestContentType { get; } = "application/json";
 
         //Host URI Format
-        public static string ServiceBaseURL { get; } = "https://api.gameservice.example/";
+        // The appSettings key ServiceBaseURL in the program's config, when present, points it elsewhere.
+        public static string ServiceBaseURL { get; } = System.Configuration.ConfigurationManager.AppSettings["ServiceBaseURL"] ?? "https://api.gameservice.example/";
         /// <summary>
         /// Unlike ServiceBaseURL this host has no trailing slash, which is why DownloadURL_APK
         /// appends a path that starts with one.

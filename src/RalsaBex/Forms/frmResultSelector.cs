@@ -32,9 +32,6 @@ namespace RalsaBex.Forms
         public frmResultSelector()
         {
             InitializeComponent();
-            // The designer stores a different value and has already wired ValueChanged, so this
-            // assignment raises dtSeelctedDate_ValueChanged and loads today's draw list.
-            dtSeelctedDate.Value = DateTime.Now;
         }
 
         private void btnOk_Click(object sender, EventArgs e)
@@ -76,10 +73,14 @@ namespace RalsaBex.Forms
         }
 
         /// <summary>
-        /// Empty: the first load is started by the constructor's date assignment, not here.
+        /// Runs once the window exists, so the draw list the request brings back can be shown
+        /// through Invoke.
         /// </summary>
         private void frmResultDate_Load(object sender, EventArgs e)
         {
+            // The designer stores a different value and has already wired ValueChanged, so this
+            // assignment raises dtSeelctedDate_ValueChanged and loads today's draw list.
+            dtSeelctedDate.Value = DateTime.Now;
         }
 
         private async Task DrawNameLoad(int GameTypeID, DateTime DrawDate)

@@ -1,28 +1,26 @@
 /*
- * Fills the screen's draw and result labels from a web service, posts tickets, and prints a
- * receipt for a ticket's lines. All five methods follow the same path. Each checks the shared
+ * Fetches the screen's game details, draws and recent results from a web service and posts
+ * tickets. All four methods follow the same path. Each checks the shared
  * Static_RuntimeVariable.Common_Request for an auth token and retailer ID, then POSTs JSON with a
  * new short-lived HttpClient built from the Static_ServiceVariable settings. A response counts as
  * success only when the status code is 200 and the deserialized body has Status true. On success
- * the UI is updated through Invoke or a receipt is printed. Most failures show ErrorMsgBox and
+ * the data is returned to its handler, or a sold ticket is handed on through Invoke; a failed
+ * fetch returns null. Most failures show ErrorMsgBox and
  * then close and dispose the form, so nothing should touch the form after such a call.
  */
-using BarcodeLib;
 using RalsaBex.Forms;
-using RalsaBex.Receipt;
-using RalsaBex.Static;
+using Static;
 using Models;
 using Newtonsoft.Json;
 using System.Diagnostics;
 using System.Net.Http.Headers;
 using System.Text;
-using Communication = Common.Communication;
 
 namespace RalsaBex.Game;
 
 public partial class GameND : Form
 {
-    public async Task GetRecentResultList()
+    public async Task<DrawTimeList_Response?> GetRecentResultList()
     {
         // When the token is null or empty, or RetailerID is null, the method returns at once and
         // sends nothing.
@@ -58,31 +56,8 @@ public partial class GameND : Form
                     // the error box.
                     if (ReturnData != null && ReturnData.Status)
                     {
-                        // set related info
-                        
-                        this.Invoke((Action)(() =>
-                        {
-                            // 1. Labels
-                            if (this.lblDrawDate != null)
-                                this.lblDrawDate.Text = ReturnData.DrawData?.Date;
-
-                            // If DrawData is null, the whole ?. chain gives null and the label
-                            // gets null text rather than throwing.
-                            if (this.lblDrawNo != null)
-                                this.lblDrawNo.Text = ReturnData.DrawData?.DrawID.ToString();
-
-                            // The chained assignment gives RJ1 to both lblRewardNo and
-                            // lblRewardNo1.
-                            this.lblRewardNo.Text = this.lblRewardNo1.Text = ReturnData.DrawData?.WinningData?.RJ1;
-                            this.lblRewardNo2.Text = ReturnData.DrawData?.WinningData?.RJ2;
-                            this.lblRewardNo3.Text = ReturnData.DrawData?.WinningData?.RJ3;
-
-                            // These three result labels are also written by GetRecentResult, so
-                            // whichever call finishes last sets what they show.
-                            this.lblRewardNoResult .Text = ReturnData.DrawData?.WinningData?.RJ1;
-                            this.lblRewardNoResult2.Text = ReturnData.DrawData?.WinningData?.RJ2;
-                            this.lblRewardNoResult3.Text = ReturnData.DrawData?.WinningData?.RJ3;
-                        }));
+                        // The draws go back to LoadAllDrawFromServer.
+                        return ReturnData;
                     }
                     else
                     {
@@ -109,13 +84,14 @@ public partial class GameND : Form
                 }
             }
         }
+        return null;
     }
 
     /// <summary>
     /// The Boolean fills the URL template through String.Format, where it becomes "True" or
     /// "False"; for example, a {0} placeholder with FirstTimeRun true gives "True".
     /// </summary>
-    public async Task GetGameDetails(Boolean FirstTimeRun = false)
+    public async Task<GetGameDetails_Response?> GetGameDetails(Boolean FirstTimeRun = false)
     {
         if (!string.IsNullOrEmpty(Static_RuntimeVariable.Common_Request.AuthToken) && Static_RuntimeVariable.Common_Request?.RetailerID != null)
         {
@@ -139,15 +115,10 @@ public partial class GameND : Form
                         var _returnData = await response.Content.ReadAsStringAsync();
                         var ReturnData = JsonConvert.DeserializeObject<GetGameDetails_Response>(_returnData);
 
-                        // On success nothing from GetGameDetails_Response is applied; the Invoke
-                        // only makes a round trip to the UI thread.
+                        // The game details go back to LoadGameDetailsFromServer.
                         if (ReturnData != null && ReturnData.Status)
                         {
-                            // set related info
-
-                            this.Invoke((Action)(() =>
-                            {
-                            }));
+                            return ReturnData;
                         }
                         else
                         {
@@ -180,13 +151,13 @@ public partial class GameND : Form
                 }
             }
         }
+        return null;
     }
 
     /// <summary>
-    /// Fills the separate result-panel labels with the latest draw; it is private, so only this
-    /// form calls it.
+    /// Fetches the latest draws' results; it is private, so only this form calls it.
     /// </summary>
-    private async Task GetRecentResult()
+    private async Task<GetRecentResult_Response?> GetRecentResult()
     {
         if (!string.IsNullOrEmpty(Static_RuntimeVariable.Common_Request.AuthToken) && Static_RuntimeVariable.Common_Request?.RetailerID != null)
         {
@@ -208,21 +179,10 @@ public partial class GameND : Form
                         var _returnData = await response.Content.ReadAsStringAsync();
                         var ReturnData = JsonConvert.DeserializeObject<GetRecentResult_Response>(_returnData);
 
+                        // The recent results go back to LoadOldResultFromServer.
                         if (ReturnData != null && ReturnData.Status)
                         {
-                            // display related info
-
-                            this.Invoke((Action)(() =>
-                            {
-                                // DrawID.ToString() runs only when DrawData is non-null; otherwise
-                                // the label gets null.
-                                this.lblDrawDateResult.Text = ReturnData.DrawData?.Date;
-                                this.lblDrawNoResult.Text = ReturnData.DrawData?.DrawID.ToString();
-
-                                this.lblRewardNoResult .Text = ReturnData.DrawData?.WinningData?.RJ1;
-                                this.lblRewardNoResult2.Text = ReturnData.DrawData?.WinningData?.RJ2;
-                                this.lblRewardNoResult3.Text = ReturnData.DrawData?.WinningData?.RJ3;
-                            }));
+                            return ReturnData;
                         }
                         else
                         {
@@ -251,13 +211,14 @@ public partial class GameND : Form
                 }
             }
         }
+        return null;
     }
 
     /// <summary>
     /// Sends ticketData as the body instead of Common_Request; the shared request is only used for
     /// the token and retailer check above.
     /// </summary>
-    public async Task TicketPostAsync(TicketPost_Request ticketData)
+    public async Task PostTicketToServer(TicketPost_Request ticketData)
     {
         if (!string.IsNullOrEmpty(Static_RuntimeVariable.Common_Request.AuthToken) && Static_RuntimeVariable.Common_Request?.RetailerID != null)
         {
@@ -279,15 +240,12 @@ public partial class GameND : Form
                         var _returnData = await response.Content.ReadAsStringAsync();
                         var ReturnData = JsonConvert.DeserializeObject<Models.TicketPost_Response>(_returnData);
 
-                        // On success nothing from TicketPost_Response is applied here; a caller
-                        // that needs the ticket's lines must call RetailerTicketListAsync on its
-                        // own.
+                        // A sold ticket is handed on to PostToServer on the UI thread.
                         if (ReturnData != null && ReturnData.Status)
                         {
-                            // set related info
-
                             this.Invoke((Action)(() =>
                             {
+                                PostToServer(ticketData, ReturnData);
                             }));
                         }
                         else
@@ -321,102 +279,6 @@ public partial class GameND : Form
                     this.isApiCallInProgress = false;
                 }
             }
-        }
-    }
-
-    /// <summary>
-    /// The outer try catches exceptions thrown before the HTTP call, such as from serializing or
-    /// formatting the URL. The inner try handles the request itself.
-    /// </summary>
-    public async Task RetailerTicketListAsync(int TicketID)
-    {
-        try
-        {
-            if (!string.IsNullOrEmpty(Static_RuntimeVariable.Common_Request.AuthToken) && Static_RuntimeVariable.Common_Request?.RetailerID != null)
-            {
-                StringContent __content = new StringContent(JsonConvert.SerializeObject(Static_RuntimeVariable.Common_Request), Encoding.UTF8, "application/json");
-                // TicketID goes into the URL template, so a template with {0} and TicketID 42
-                // gives a path ending in 42; the body is still the shared Common_Request.
-                String urlString = String.Format(Static_ServiceVariable.ServiceURL_GetRetailerTicketDetail, TicketID);
-                Models.RetailerTicketList_Response ReturnData;
-
-                using (HttpClient client = new HttpClient())
-                {
-                    client.Timeout = TimeSpan.FromSeconds(Static_ServiceVariable.ServiceRequestTimeout);
-                    client.BaseAddress = new Uri(Static_ServiceVariable.ServiceBaseURL);
-                    client.DefaultRequestHeaders.Accept.Clear();
-                    client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-
-                    try
-                    {                        
-                        var response = await client.PostAsync(urlString, __content);
-                        if (response.StatusCode == System.Net.HttpStatusCode.OK)
-                        {
-                            var _returnData = await response.Content.ReadAsStringAsync();
-                            ReturnData = JsonConvert.DeserializeObject<Models.RetailerTicketList_Response>(_returnData);
-
-                            // The receipt is printed only for a 200 response whose body has Status
-                            // true.
-                            if (ReturnData != null && ReturnData.Status)
-                            {
-                                // prepare print data
-                                List<Receipt_TicketList> TicketList = new List<Receipt_TicketList>();
-
-                                // A null TicketlData list is skipped, so PrintReceipt still runs,
-                                // with an empty list.
-                                if (ReturnData.TicketlData != null)
-                                    foreach (var _item in ReturnData.TicketlData)
-                                    {
-                                        // Each bet line becomes one receipt row. BetAmount is
-                                        // first formatted with four decimals, so 2.5 becomes
-                                        // "2.5000" (with the current culture's decimal separator)
-                                        // before FormatNumberInString reshapes it. BetNumber is
-                                        // passed as its plain ToString text.
-                                        TicketList.Add(new Receipt_TicketList
-                                        {
-                                            Number = AppStaticCommon.FormatNumbericPrintingNumber(_item.BetNumber.ToString()),
-                                            Price = AppStaticCommon.FormatNumberInString(_item.BetAmount.ToString("F4")),
-                                            NumberType = _item.SBetType
-                                        });
-                                    }
-
-                                // PrintReceipt is called directly, not through Invoke, on whatever
-                                // thread the await resumed on.
-                                PrintReceipt(TicketList);
-                            }
-                            else
-                            {
-                                // This uses the same ticket-post error prefix as TicketPostAsync,
-                                // followed by the service message when the body is non-null.
-                                MessageBox.Show(Static_FixedVariable.Message_TicketPostError + ReturnData?.Message, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            }
-                        }
-                        else
-                        {
-                            // A non-200 status closes and disposes the form, so no receipt is
-                            // printed.
-                            ErrorMsgBox _error = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, response.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
-                            _error.ShowDialog(this);
-                            this.Close();
-                            this.Dispose();
-
-                            _error = null;
-                        }
-                    }
-                    catch (Exception EX)
-                    {
-                        // Timeouts and connection failures end here; the form stays open and
-                        // nothing is printed.
-                        MessageBox.Show(EX.Message, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    }
-                }
-            }
-        }
-        catch (Exception EX)
-        {
-            // Catches anything thrown before the HttpClient block, including from the guard or
-            // from String.Format on a bad template.
-            MessageBox.Show(EX.Message, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 }

@@ -2,13 +2,13 @@
  * Runs the retailer's ticket lookups and sign-out against the back-end service from this form,
  * using the shared session request object as the JSON body of every POST. The ticket lookup makes
  * two calls in order: the summary call fills TicketData, and the TicketID of its first list entry
- * then builds the details path. Each call makes its own HttpClient with the configured timeout,
- * base address and JSON Accept header. Any non-OK status shows ErrorMsgBox modally, then closes
+ * then builds the details path, and both answers are printed again as a duplicate. Each call
+ * makes its own HttpClient with the configured timeout, base address and JSON Accept header. Any non-OK status shows ErrorMsgBox modally, then closes
  * and disposes the form. Every request clears isApiCallInProgress in its finally block, whatever
  * the outcome.
  */
 using System.Windows.Forms;
-using RalsaBex.Static;
+using Static;
 using Newtonsoft.Json;
 using System.Drawing.Text;
 using System.Management;
@@ -16,7 +16,6 @@ using System.Text;
 using RalsaBex.Services;
 using SkiaSharp;
 using Models;
-using RalsaBex.Constants;
 using RalsaBex.Forms;
 using System.Net.NetworkInformation;
 using System;
@@ -29,7 +28,7 @@ namespace RalsaBex.Game
 {
     public partial class GameND : Form
     {
-        private async Task GetRetailerTicketInformation(int TicketID)
+        private async Task ReprintLastTicket(int TicketID)
         {
             try
             {
@@ -133,10 +132,10 @@ namespace RalsaBex.Game
                                 Models.RetailerTicketDetails_Response? retData = JsonConvert.DeserializeObject<Models.RetailerTicketDetails_Response>(strData);
                                 if (retData != null && retData.Status)
                                 {
-                                    // Invoke hands the action to the form's UI thread.
+                                    // Invoke hands the reprint to the form's UI thread.
                                     this.Invoke(new Action(() =>
                                     {
-
+                                        RePrintAsync(TicketData, retData);
                                     }));
 
                                 }

@@ -47,7 +47,10 @@ namespace RalsaBex.Game
         #region FORM_DB_load
         private async Task LoadGameDetailsFromServer(bool FirstTimeRun)
         {
-            GetGameDetails_Response gameTypeData = new GetGameDetails_Response();
+            GetGameDetails_Response? gameTypeData = await GetGameDetails(FirstTimeRun);
+            // A failed request has already told the user and closed the screen.
+            if (gameTypeData == null)
+                return;
             _GameTypeData = gameTypeData;
             _OldResultList = gameTypeData.OldResultList;
 
@@ -60,19 +63,24 @@ namespace RalsaBex.Game
 
             // This requires at least one entry in _PlacedItemList. On an empty list,
             // FirstOrDefault returns a default pair with a null Value.
-            _PlacedItemList.FirstOrDefault().Value.FocusQuantity();
+            Invoke(new Action(() => _PlacedItemList.FirstOrDefault().Value.FocusQuantity()));
         }
         private async Task LoadAllDrawFromServer()
         {
-            DrawTimeList_Response GameTypeData = new DrawTimeList_Response();
+            DrawTimeList_Response? GameTypeData = await GetRecentResultList();
+            if (GameTypeData == null)
+                return;
 
             _AllDrawData = GameTypeData.Datalist;
-            RefreshOldResultGrid();
-            RefreshDrawData();
-            StartDrawTimer();
-            // This reuses the Clear button handler, with a null sender, to reset the entry area
-            // for the newly loaded draw.
-            btnClear_Click(null, EventArgs.Empty);
+            Invoke(new Action(() =>
+            {
+                RefreshOldResultGrid();
+                RefreshDrawData();
+                StartDrawTimer();
+                // This reuses the Clear button handler, with a null sender, to reset the entry
+                // area for the newly loaded draw.
+                btnClear_Click(null, EventArgs.Empty);
+            }));
 
             // _LockUI is cleared last, so input stays blocked until the draws, grids and timer are
             // all ready.
@@ -82,17 +90,19 @@ namespace RalsaBex.Game
         {
             try
             {
-                GetRecentResult_Response OldResultList = new GetRecentResult_Response();
+                GetRecentResult_Response? OldResultList = await GetRecentResult();
+                if (OldResultList == null)
+                    return;
 
                 _OldResultList = OldResultList.datalist;
-                RefreshOldResultGrid();
+                Invoke(new Action(RefreshOldResultGrid));
 
             }
             catch (Exception ex)
             {
                 // A failure is shown in an ErrorMsgBox owned by this form under the Unknown
                 // category and is not passed on to the caller.
-                ErrorMsgBox dialog = new ErrorMsgBox(Static_FixedVariable.Error_Code_UnknownError, ex.Message, "Unknown Error", Common.ErrorCategory.Unknown);
+                ErrorMsgBox dialog = new ErrorMsgBox(Static_FixedVariable.Error_Code_System_Bug, ex.Message, "Unknown Error", Common.ErrorCategory.Unknown);
                 dialog.ShowDialog(this);
             }
         }
@@ -167,123 +177,51 @@ namespace RalsaBex.Game
                 }
             }
         }
-        private async Task PostToServer()
+        /// <summary>
+        /// Handles a ticket the service sold (PostTicketToServer hands it on, on the UI thread).
+        /// </summary>
+        private void PostToServer(TicketPost_Request ticketData, TicketPost_Response ReturnData)
         {
-            // For each placed item, FocusOut is called on its card before TicketDetails is read.
-            // Null Ang, Dan and Nr are set to empty collections on that same details object, so
-            // they serialize as empty arrays instead of null. ToList runs these steps exactly
-            // once.
-            var ticketData = new TicketPost_Request()
-            {
-                GameID = _CurrentDrawData.GameID,
-                Details = _PlacedItemList.Select(x => x.Value)
-                    .Select(x => { x.CurrentPlayCards.FocusOut(); return x; })
-                    .Select(x => x.CurrentPlayCards.TicketDetails)
-                    .Select(x => { x.Ang = x.Ang == null ? [] : x.Ang; return x; })
-                    .Select(x => { x.Dan = x.Dan == null ? [] : x.Dan; return x; })
-                    .Select(x => { x.Nr = x.Nr == null ? [] : x.Nr; return x; })
-                    .ToList(),
-                AccessCode = Static_RuntimeVariable.Common_Request.AccessCode,
-                AuthToken = Static_RuntimeVariable.Common_Request.AuthToken,
-                RetailerID = Static_RuntimeVariable.Common_Request.RetailerID,
-                TotalAmount = 0M + _PlacedItemList.Select(x => x.Value).Select(x => x.CurrentPlayCards).Sum(x => x.TicketDetails.Qnty)
-            };
-
-            // Each Item keeps only the text before its first '/', so "12/34" becomes "12", and an
-            // item with no '/' stays the same. Because of the with expression, a copy replaces the
-            // list entry and the card keeps its full Item.
-            for (int i = 0; i < ticketData.Details.Count; i++)
-            {
-                ticketData.Details[i] = ticketData.Details[i] with { Item = ticketData.Details[i].Item.Split('/')[0] };
-            }
-
-            StringContent stringContent = new StringContent(JsonConvert.SerializeObject(ticketData), Encoding.UTF8, "application/json");
-            string url = Static_ServiceVariable.ServiceURL_TicketPost;
-
-            using HttpClient client = new HttpClient();
+            // The ticket ID and new balance are stored in the shared runtime state.
+            // The entry area is cleared before printing starts, so the screen resets
+            // whatever happens while printing.
+            Static_RuntimeVariable.LastTicketID = ReturnData.TicketID;
+            Static_RuntimeVariable.Retailer_Data.Balance = ReturnData.Balance;
+            RefreshBalance();
+            btnClear_Click(this, null);
             try
             {
-                TicketPost_Response ReturnData;
-
-                client.Timeout = TimeSpan.FromSeconds(Static_ServiceVariable.ServiceRequestTimeout);
-                client.BaseAddress = new Uri(Static_ServiceVariable.ServiceBaseURL);
-                client.DefaultRequestHeaders.Accept.Clear();
-                client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                HttpResponseMessage response = await client.PostAsync(url, stringContent);
-
-                if (response.StatusCode == HttpStatusCode.OK)
-                {
-                    string output = await response.Content.ReadAsStringAsync();
-                    ReturnData = JsonConvert.DeserializeObject<TicketPost_Response>(output);
-
-                    if (ReturnData != null && ReturnData.Status)
-                    {
-                        // The ticket ID and new balance are stored in the shared runtime state.
-                        // The entry area is cleared before printing starts, so the screen resets
-                        // whatever happens while printing.
-                        Static_RuntimeVariable.LastTicketID = ReturnData.TicketID;
-                        Static_RuntimeVariable.Retailer_Data.Balance = ReturnData.Balance;
-                        RefreshBalance();
-                        btnClear_Click(this, null);
-                        try
-                        {
-                            // The draw name is looked up by the GameID the server returns, but the
-                            // printed game ID and draw time come from _CurrentDrawData.
-                            string drawName = _AllDrawData.Where(x => x.GameID == ReturnData.GameID).FirstOrDefault().DrawName;
-                            // Printing happens only when at least one printer is installed. Lines
-                            // are sorted by Item as text, so "10" sorts before "9", and each is
-                            // prefixed with "NR".
-                            if (PrinterSettings.InstalledPrinters.Count > 0)
-                                printerController.PrintTicket(Static_BrandVariable.PrintedBrand, Static_RuntimeVariable.Retailer_Data.Code, _CurrentDrawData.GameID,
-                                _CurrentDrawData.DrawTime, ReturnData.TicketTime, ticketData.TotalAmount, ticketData.Details
-                                .OrderBy(x => x.Item)
-                                .Select(x => new PrintItems() { Item = "NR" + x.Item, Point = x.Point.ToString(), Qnty = x.Qnty.ToString() })
-                                .ToList(), ReturnData.TicketID.ToString(), string.Empty, false, true, ticketData.Details.Sum(x => x.Qnty),
-                                drawName);
-                            else MessageBox.Show("No printer installed.", string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        }
-                        catch (Exception)
-                        {
-
-                        }
-                    }
-                }
-                else
-                {
-                    // As with the result request, a non-200 status shows the network error dialog
-                    // and then closes and disposes the form.
-                    ErrorMsgBox dialog = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, response.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
-                    dialog.ShowDialog(this);
-                    Close();
-                    Dispose();
-                }
+                // The draw name is looked up by the GameID the server returns, but the
+                // printed game ID and draw time come from _CurrentDrawData.
+                string drawName = _AllDrawData.Where(x => x.GameID == ReturnData.GameID).FirstOrDefault().DrawName;
+                // Printing happens only when at least one printer is installed. Lines
+                // are sorted by Item as text, so "10" sorts before "9", and each is
+                // prefixed with "NR".
+                if (PrinterSettings.InstalledPrinters.Count > 0)
+                    printerController.PrintTicket(Static_BrandVariable.PrintedBrand, Static_RuntimeVariable.Retailer_Data.Code, _CurrentDrawData.GameID,
+                    _CurrentDrawData.DrawTime, ReturnData.TicketTime, ticketData.TotalAmount, ticketData.Details
+                    .OrderBy(x => x.Item)
+                    .Select(x => new PrintItems() { Item = "NR" + x.Item, Point = x.Point.ToString(), Qnty = x.Qnty.ToString() })
+                    .ToList(), ReturnData.TicketID.ToString(), string.Empty, false, true, ticketData.Details.Sum(x => x.Qnty),
+                    drawName);
+                else MessageBox.Show("No printer installed.", string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                MessageBox.Show((ex).Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+
             }
         }
         /// <summary>
         /// The header fields of the reprint come from the first entry of the ticket list. Its item
-        /// lines come from the details list.
+        /// lines come from the details list. ReprintLastTicket hands both on, on the UI thread.
         /// </summary>
-        private async Task RePrintAsync()
+        private void RePrintAsync(RetailerTicketList_Response TicketData, RetailerTicketDetails_Response ReturnData)
         {
-            var TicketData = new RetailerTicketList_Response();
-
             // An empty ticket list means nothing is done.
             if (TicketData.datalist.Count > 0)
             {
-                using HttpClient client = new HttpClient();
                 try
                 {
-                    client.Timeout = TimeSpan.FromSeconds(Static_ServiceVariable.ServiceRequestTimeout);
-                    client.BaseAddress = new Uri(Static_ServiceVariable.ServiceBaseURL);
-                    client.DefaultRequestHeaders.Accept.Clear();
-                    client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-
-                    var ReturnData = new RetailerTicketDetails_Response();
-
                     // Printing is skipped when the details list is null or empty.
                     if (ReturnData.datalist != null && ReturnData.datalist.Count > 0)
                     {
@@ -359,6 +297,7 @@ namespace RalsaBex.Game
                                     dialog.ShowDialog(this);
                                     Static_RuntimeVariable.Retailer_Data_clear();
                                     Close(); Dispose();
+                                    return;
                                 }
                                 // The balance is refreshed only when the server's value differs.
                                 // For example, a stored balance of 500 against a server value of

@@ -13,7 +13,7 @@ using RalsaBex.Common;
 using RalsaBex.Controls;
 using RalsaBex.CustomControls.RJControls;
 using RalsaBex.Forms;
-using RalsaBex.Static;
+using Static;
 using Models;
 using Newtonsoft.Json;
 using System;
@@ -26,8 +26,9 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WinPrinting;
-using static RalsaBex.Static.Static_FixedVariable;
-using static RalsaBex.Static.Static_RuntimeVariable;
+using static RalsaBex.Services.UtilityHelper;
+using static Static.Static_FixedVariable;
+using static Static.Static_RuntimeVariable;
 using DrawListRes = Models.DrawTimeList_Response;
 using GTypeRes = Models.GetGameDetails_Response;
 using TResult = Models.TicketPost_Response;
@@ -265,7 +266,7 @@ namespace RalsaBex.Game
         private WinPrint printerController = new WinPrint();
 
         /// <summary>
-        /// Set true on load and whenever the countdown is between 0 and 4. The new-draw step sets
+        /// Set true on load and whenever the countdown is between 1 and 4. The new-draw step sets
         /// it false.
         /// </summary>
         private bool _LockUI = false;
@@ -426,6 +427,17 @@ namespace RalsaBex.Game
             MovementGrid[11, 8] = playCards129;
             _RowColItemList.Add("X_9", playCards130);
             MovementGrid[11, 9] = playCards130;
+
+            // A row, column or cross card hands its quantity on to the number cards it stands
+            // for, and every card moves focus with the arrow keys.
+            foreach (var rowCol in _RowColItemList)
+                rowCol.Value.RowColText_Changed += delegate { HandOnRowColQuantity(rowCol.Key, rowCol.Value.Quantity); };
+            foreach (PlayCards card in MovementGrid)
+            {
+                if (card == null) continue;
+                card.ItemtxtCount_KeyDown += Card_KeyDown;
+                card.ItemtxtCount_KeyUp += Card_KeyUp;
+            }
         }
 
         /// <summary>
@@ -530,12 +542,12 @@ namespace RalsaBex.Game
                 {
                     _flatTimerExecuted_Result = true;
                     // Invoke hands the delegate to the UI thread, which then moves
-                    // GetCurrentResult onto a worker thread so the tick is not held up.
-                    Invoke(async delegate
+                    // GetResultFromServer onto a worker thread so the tick is not held up.
+                    Invoke((MethodInvoker)async delegate
                     {
                         await Task.Run(delegate ()
                         {
-                            GetCurrentResult();
+                            GetResultFromServer();
                         });
                     });
                 }
@@ -543,9 +555,10 @@ namespace RalsaBex.Game
 
 
             // ********** 5 SECOND CHECKER
-            if(_DrawCountDown >= 0 && _DrawCountDown < 5)
+            if(_DrawCountDown >= 1 && _DrawCountDown < 5)
             {   
-                // This runs after the new-draw step, so it also applies at countdown zero.
+                // At countdown zero the new-draw step has just opened the next draw, so the lock
+                // starts at one.
                 _LockUI = true;                
             }
 
@@ -564,11 +577,11 @@ namespace RalsaBex.Game
             elapsedSecondsforAuth++;
             if (elapsedSecondsforAuth >= 40)
             {
-                Invoke(async delegate
+                Invoke((MethodInvoker)async delegate
                 {
                     await Task.Run(delegate ()
                     {
-                        AuthTokenUpdateApi();
+                        LogOutFromServer();
                     });
                 });
                 elapsedSecondsforAuth = 0;
@@ -587,18 +600,24 @@ namespace RalsaBex.Game
                 DialogResult frmReturn = frm.ShowDialog(this);
                 if (frmReturn == DialogResult.OK)
                 {
-                    await Task.Run(() => { LoadRecentResultFromServer(); });
+                    await Task.Run(() => { LoadOldResultFromServer(); });
                 }
             }       
         }
 
         /// <summary>
-        /// Validation runs in order: something placed, then the minimum total, then the balance.
+        /// Validation runs in order: the last-seconds lock, something placed, then the minimum
+        /// total, then the balance.
         /// For example, quantity 4 at chip 2 gives 8 points, which must reach MinTotalBet() and
         /// must not exceed the retailer's balance.
         /// </summary>
         private async void btnBuy_Click(object? sender, EventArgs e)
         {
+            if (_LockUI)
+            {
+                MessageBox.Show(Message_BetTimeOver, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             int TotalPlaced = _PlacedItemList.Where(x => x.Value.Quantity > 0).Sum(x => x.Value.Quantity);
             if (TotalPlaced <= 0)
             {
@@ -624,7 +643,7 @@ namespace RalsaBex.Game
                 AutoClaim = Static_RuntimeVariable.Retailer_Data.AutoClaim,
                 GameID = _CurrentDrawData.GameID,  
                 GameTypeID = _CurrentDrawData.GameTypeID,
-                RetailerID = Static_RuntimeVariable.Retailer_Data.ID,
+                RetailerID = (Int16)Static_RuntimeVariable.Retailer_Data.ID,
                 Details = _PlacedItemList.Where(x => x.Value.Quantity > 0).ToList().Select(y => new TicketPost_Request.TicketDetails()
                 {
                     ChanceID = y.Value.ChanceType,
@@ -683,7 +702,57 @@ namespace RalsaBex.Game
             isApiCallInProgress = true;
             // Logout runs on a worker thread, guarded by the same in-progress flag as buying and
             // reprinting.
-            await Task.Run(() => { RetailerLogOut(); });
+            await Task.Run(() => { RetailerApiLogout(); });
+        }
+
+        private void btnChip1_Click(object? sender, EventArgs e) => ChangeChip(1);
+        private void btnChip2_Click(object? sender, EventArgs e) => ChangeChip(2);
+        private void btnChip5_Click(object? sender, EventArgs e) => ChangeChip(5);
+
+        /// <summary>
+        /// Enter in the barcode box claims the ticket whose ID was typed or scanned.
+        /// </summary>
+        private void txtBarcode_KeyDown(object? sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Enter)
+                return;
+            e.SuppressKeyPress = true;
+            OpenClaimPopup(PopupMode.ClaimPopup);
+        }
+
+        private void btnCancelTicket_Click(object? sender, EventArgs e)
+        {
+            OpenClaimPopup(PopupMode.CancelPopup);
+        }
+
+        /// <summary>
+        /// The popup claims or cancels the ticket in txtBarcode and updates the shared balance,
+        /// which is shown again once it closes.
+        /// </summary>
+        private void OpenClaimPopup(PopupMode mode)
+        {
+            if (string.IsNullOrWhiteSpace(txtBarcode.Text))
+            {
+                MessageBox.Show(Message_InputBarcode, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            int.TryParse(txtBarcode.Text.Trim(), out int ticketID);
+            using (frmClaimPopup popup = new frmClaimPopup(mode, ticketID))
+                popup.ShowDialog(this);
+            txtBarcode.Clear();
+            RefreshBalance();
+        }
+
+        private void btnOldResult_Click(object? sender, EventArgs e)
+        {
+            frmResultSelector form = new frmResultSelector();
+            form.ShowDialog(this);
+            _PlacedItemList.FirstOrDefault().Value.FocusQuantity();
+        }
+
+        private void timerInternetLight_Tick(object? sender, EventArgs e)
+        {
+            UpdateLightBulb();
         }
 
         private void btnHistory_Click(object sender, EventArgs e)
@@ -695,6 +764,125 @@ namespace RalsaBex.Game
             _PlacedItemList.FirstOrDefault().Value.FocusQuantity();
         }
 
+        /// <summary>
+        /// Row card n sets every number in MovementGrid row n, column card n every number in
+        /// column n, and cross card n the ten numbers whose figure is n.
+        /// </summary>
+        private void HandOnRowColQuantity(string key, int quantity)
+        {
+            int n = Convert.ToInt32(key.Substring(2));
+            foreach (var item in _PlacedItemList)
+            {
+                bool match = key[0] == 'R' ? item.Key[0] - '0' == n
+                    : key[0] == 'C' ? item.Key[1] - '0' == n
+                    : Static_Function.GetFigureFromPatti(item.Key) == n.ToString();
+                if (match)
+                    item.Value.Quantity = quantity;
+            }
+        }
+
+        private void Card_KeyDown(object? sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Up && e.KeyCode != Keys.Down && e.KeyCode != Keys.Left && e.KeyCode != Keys.Right)
+                return;
+            e.Handled = true;
+            currentKey = e.KeyCode;
+            if (keyPressed)
+                return;
+            // The first press moves at once; holding the key repeats through the timer.
+            keyPressed = true;
+            MoveFocus(currentKey);
+            timerMovementKeyPress.Start();
+        }
+
+        private void Card_KeyUp(object? sender, KeyEventArgs e)
+        {
+            keyPressed = false;
+            timerMovementKeyPress.Stop();
+        }
+
+        private void timerMovementKeyPress_Tick(object? sender, EventArgs e)
+        {
+            if (keyPressed)
+                MoveFocus(currentKey);
+            else
+                timerMovementKeyPress.Stop();
+        }
+
+        /// <summary>
+        /// Moves focus from the focused card to the next card in MovementGrid in the key's
+        /// direction, passing over empty places and stopping at the edge.
+        /// </summary>
+        private void MoveFocus(Keys key)
+        {
+            int dRow = key == Keys.Up ? -1 : key == Keys.Down ? 1 : 0;
+            int dCol = key == Keys.Left ? -1 : key == Keys.Right ? 1 : 0;
+            for (int row = 0; row < MG_RowCount; row++)
+                for (int col = 0; col < MG_ColCount; col++)
+                {
+                    if (MovementGrid[row, col] == null || !MovementGrid[row, col].ContainsFocus)
+                        continue;
+                    for (int r = row + dRow, c = col + dCol; r >= 0 && r < MG_RowCount && c >= 0 && c < MG_ColCount; r += dRow, c += dCol)
+                    {
+                        if (MovementGrid[r, c] != null)
+                        {
+                            MovementGrid[r, c].FocusQuantity();
+                            return;
+                        }
+                    }
+                    return;
+                }
+        }
+
+        /// <summary>
+        /// Sets the chip every quantity is multiplied by, marks its button and redoes the totals.
+        /// </summary>
+        private void ChangeChip(int chip)
+        {
+            Static_RuntimeVariable.SelectedChip = chip;
+            foreach (RJButton button in new[] { btnChip1, btnChip2, btnChip5 })
+                button.BorderSize = 0;
+            (chip == 1 ? btnChip1 : chip == 2 ? btnChip2 : btnChip5).BorderSize = 4;
+            UpdateTotal();
+        }
+
+        /// <summary>
+        /// Reads the network state into IsInternetConnected and lights the bulb from it.
+        /// </summary>
+        private void UpdateLightBulb()
+        {
+            Static_RuntimeVariable.IsInternetConnected = System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
+            lightBulb1.OnOff = Static_RuntimeVariable.IsInternetConnected;
+        }
+
+        /// <summary>
+        /// Shows the old results two to a row, A and B.
+        /// </summary>
+        private void RefreshOldResultGrid()
+        {
+            dataGridViewOldResult.DataSource = Static_Function.ConvertToDoubleList(_OldResultList);
+        }
+
+        /// <summary>
+        /// Seconds as mm:ss, so 64 gives "01:04".
+        /// </summary>
+        private static string SecondToMinSec(double seconds)
+        {
+            TimeSpan time = TimeSpan.FromSeconds(seconds);
+            return ((int)time.TotalMinutes).ToString("00") + ":" + time.Seconds.ToString("00");
+        }
+
+        private void ShowLoadingForm()
+        {
+            loadingForm = new frmLoading();
+            loadingForm.Show();
+        }
+
+        private void CloseLoadingForm()
+        {
+            loadingForm?.Close();
+            loadingForm = null;
+        }
         #endregion
     }
 }

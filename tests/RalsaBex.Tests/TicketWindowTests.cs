@@ -1,0 +1,166 @@
+/*
+ * Jobs 13 to 16: claim, cancel, old results and history, through the windows the game screen
+ * opens, against the stand-in.
+ */
+using Newtonsoft.Json.Linq;
+using RalsaBex.Forms;
+using RalsaBex.Game;
+using Static;
+using Draw = Models.DrawTimeList_Response.DrawTimeList;
+
+namespace RalsaBex.Tests;
+
+[Collection("terminal")]
+public class TicketWindowTests(Terminal terminal)
+{
+    /// <summary>Sells a ticket of the given numbers, one each, on the game screen's current draw.</summary>
+    static int Sell(GameND game, string code, params int[] numbers)
+    {
+        JObject ticket = Terminal.Session(code, "pass" + code);
+        ticket["GameID"] = ((Draw)Terminal.Get(game, "_CurrentDrawData")!).GameID;
+        ticket["TotalAmount"] = numbers.Length * 10;
+        ticket["Details"] = JArray.FromObject(numbers.Select(n => new { ChanceID = 3, Item = n.ToString("D2"), Point = 10, Qnty = 10 }));
+        return (int)Terminal.Service("TicketPost", ticket)["TicketID"]!;
+    }
+
+    /// <summary>Types the ticket ID into the barcode box and claims it with Enter, or cancels it.</summary>
+    frmClaimPopup Open(GameND game, string ticketID, bool cancel = false)
+    {
+        TextBox barcode = Terminal.Find<TextBox>(game, "txtBarcode");
+        // The screen empties the box once the last popup has gone.
+        terminal.WaitFor(() => barcode.Text == "");
+        terminal.OnUi(() => barcode.Text = ticketID);
+        terminal.Post(() =>
+        {
+            if (cancel)
+                Terminal.Find<Button>(game, "btnCancelTicket").PerformClick();
+            else
+                Terminal.Call(game, "txtBarcode_KeyDown", null, new KeyEventArgs(Keys.Enter));
+        });
+        return terminal.WaitForm<frmClaimPopup>();
+    }
+
+    string Message(frmClaimPopup popup, string expected)
+    {
+        Label message = Terminal.Find<Label>(popup, "lblMessage");
+        try { terminal.WaitFor(() => message.Text.Contains(expected)); }
+        catch (TimeoutException) { throw new Exception("popup shows: " + terminal.OnUi(() => message.Text)); }
+        return terminal.OnUi(() => message.Text);
+    }
+
+    void Close(frmClaimPopup popup) => terminal.OnUi(() => { if (!popup.IsDisposed) popup.Close(); });
+
+    [Fact]
+    public void AnEmptyBoxOrAWrongIDFindsNoTicket()
+    {
+        GameND game = terminal.Login("1001", "pass1001");
+        terminal.Post(() => Terminal.Call(game, "txtBarcode_KeyDown", null, new KeyEventArgs(Keys.Enter)));
+        Assert.Equal("Enter barcode.", terminal.MessageBoxText());
+        frmClaimPopup popup = Open(game, "987654");
+        Message(popup, Static_FixedVariable.WrongTicket);
+        Close(popup);
+    }
+
+    [Fact]
+    public void CancelWhileTheDrawIsOpenRefundsTheTicket()
+    {
+        GameND game = terminal.Login("1001", "pass1001");
+        int ticket = Sell(game, "1001", 12, 34);
+        frmClaimPopup popup = Open(game, ticket.ToString(), cancel: true);
+        string text = Message(popup, "Following transaction cancelled & credited");
+        Assert.Contains(ticket + ":", text);
+        Assert.Contains("Amount : 20", text);
+        Close(popup);
+        decimal balance = (decimal)Terminal.Service("AuthTokenHit", Terminal.Session("1001", "pass1001"))["Common_Balance"]!;
+        terminal.WaitFor(() => decimal.Parse(Terminal.Find<Label>(game, "lblRetailerBalance").Text) == balance);
+    }
+
+    [Fact]
+    public void AfterTheDrawClosesTheWinnerIsClaimedOnceAndNothingIsCancelled()
+    {
+        GameND game = terminal.Login("1002", "pass1002");
+        DateTime drawTime = ((Draw)Terminal.Get(game, "_CurrentDrawData")!).DrawTime;
+        int low = Sell(game, "1002", Enumerable.Range(0, 50).ToArray());
+        int high = Sell(game, "1002", Enumerable.Range(50, 50).ToArray());
+        Thread.Sleep(drawTime - DateTime.Now + TimeSpan.FromSeconds(2));
+
+        string result = (string)Terminal.Service("RetailerTicketInfoByID?TicketID=" + low, Terminal.Session("1002", "pass1002"))["datalist"]![0]!["Result"]!;
+        int winner = int.Parse(result) < 50 ? low : high, loser = winner == low ? high : low;
+
+        frmClaimPopup popup = Open(game, winner.ToString());
+        Message(popup, "You Got 10 Silver Coin Points 900");
+        DateTime printStart = DateTime.UtcNow;
+        terminal.OnUi(() => Terminal.Find<Button>(popup, "btnYes").PerformClick());
+        string printed = Terminal.Printed(printStart);
+        Assert.Contains("Silver Coin 10", printed);
+        Assert.Contains("Ack. " + winner, printed);
+        terminal.WaitFor(() => popup.IsDisposed);
+        decimal balance = (decimal)Terminal.Service("AuthTokenHit", Terminal.Session("1002", "pass1002"))["Common_Balance"]!;
+        terminal.WaitFor(() => decimal.Parse(Terminal.Find<Label>(game, "lblRetailerBalance").Text) == balance);
+
+        popup = Open(game, winner.ToString());
+        Message(popup, "No claim found.");
+        Close(popup);
+        popup = Open(game, loser.ToString());
+        Message(popup, "No claim found.");
+        Close(popup);
+        popup = Open(game, loser.ToString(), cancel: true);
+        Message(popup, "Draw over.");
+        Close(popup);
+    }
+
+    [Fact]
+    public void OldResultsShowTheChosenDrawsResult()
+    {
+        GameND game = terminal.Login("1001", "pass1001");
+        terminal.Post(() => Terminal.Find<Button>(game, "btnOldResult").PerformClick());
+        var selector = terminal.WaitForm<frmResultSelector>();
+        ComboBox draws = Terminal.Find<ComboBox>(selector, "comboDrawName");
+        terminal.WaitFor(() => draws.Items.Count > 0);
+        int drawID = terminal.OnUi(() => (int)draws.SelectedValue);
+        string drawName = terminal.OnUi(() => draws.Text);
+        terminal.OnUi(() => Terminal.Find<Button>(selector, "btnOk").PerformClick());
+
+        var viewer = terminal.WaitForm<frmResultViewer>();
+        string result = (string)Terminal.Service("GetSingleResult?DrawID=" + drawID, Terminal.Session("1001", "pass1001"))["Result"]!;
+        Assert.Equal("NR" + result, terminal.OnUi(() => Terminal.Find<Label>(viewer, "lblResult").Text));
+        Assert.Contains(drawName, terminal.OnUi(() => Terminal.Find<Label>(viewer, "lblDrawName").Text));
+    }
+
+    [Fact]
+    public void HistoryShowsEachReportAndItsFailureText()
+    {
+        GameND game = terminal.Login("1001", "pass1001");
+        Sell(game, "1001", 7);
+        terminal.Post(() => Terminal.Find<Button>(game, "btnHistory").PerformClick());
+        var reports = terminal.WaitForm<frmReportSelector>();
+        DataGridView grid = Terminal.Find<DataGridView>(reports, "gridReport");
+        void Show(int report)
+        {
+            terminal.OnUi(() =>
+            {
+                grid.DataSource = null;
+                Terminal.Find<ComboBox>(reports, "comboReport").SelectedIndex = report;
+                Terminal.Find<Button>(reports, "btnOk").PerformClick();
+            });
+        }
+        foreach (var (report, column) in new[] { (0, "TicketID"), (1, "SalePoint"), (2, "TicketAdjType") })
+        {
+            Show(report);
+            terminal.WaitFor(() => grid.Rows.Count > 0);
+            Assert.True(terminal.OnUi(() => grid.Columns.Contains(column)));
+        }
+
+        string token = Static_RuntimeVariable.Common_Request.AuthToken;
+        Static_RuntimeVariable.Common_Request.AuthToken = "expired";
+        try
+        {
+            Show(2);
+            Assert.StartsWith("Failed to fetch point log data.", terminal.MessageBoxText());
+        }
+        finally
+        {
+            Static_RuntimeVariable.Common_Request.AuthToken = token;
+        }
+    }
+}
