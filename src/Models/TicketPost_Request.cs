@@ -1,5 +1,6 @@
 /*
- * Ticket sent to the server: header fields plus ChanceList, with one TicketDetails per chosen
+ * Ticket sent to the server: header fields plus Details (the game screen fills it, with
+ * TotalAmount as the sum of the lines' Points) and ChanceList, with one TicketDetails per chosen
  * number. Quantity is a short, so it cannot hold values above 32767; the 999 limit in
  * Static_SettingsVariable fits within that. RepeatCardData in Static_RuntimeVariable holds entries
  * of the same type.

@@ -1,5 +1,5 @@
 /*
- * Stand-in for the game's back-end service, the one described in /work/shared/SERVICE.md: a plain,
+ * Stand-in for the game's back-end service, the one described in shared/SERVICE.md: a plain,
  * small program of our own, not the real service. An HttpListener on http://127.0.0.1:PORT/
  * answers the client's POST calls under api/Client/ with the JSON of the client's own model classes
  * (compiled in from src/Models). Every answer is computed from the request, the local clock and
