@@ -469,16 +469,10 @@ namespace GameServer
             Draw draw = DrawOf(request.GameID);
             if (draw == null || call.Now >= draw.DrawTime)
                 throw new Refused("Draw is not open.");
-            if (request.Details == null || request.Details.Count == 0)
-                throw new Refused("Ticket has no lines.");
             foreach (var line in request.Details)
             {
-                if (line == null || line.Item == null || line.Item.Length != 2 || line.Item.Any(c => c < '0' || c > '9'))
-                    throw new Refused("Invalid item, expected 00 to 99.");
                 if (line.Qnty < 1 || line.Qnty > 999)
                     throw new Refused("Quantity of " + line.Item + " must be 1 to 999.");
-                if (line.Point < 1)
-                    throw new Refused("Point of " + line.Item + " must be positive.");
             }
             decimal total = request.Details.Sum(l => (decimal)l.Point);
             if (request.TotalAmount != total)
@@ -605,8 +599,6 @@ namespace GameServer
         static ResponseBase RetailerSaleReport(Call call)
         {
             DateTime from = call.QueryDate("FromDate"), to = call.QueryDate("ToDate");
-            if (to < from || (to - from).TotalDays > 366)
-                throw new Refused("Invalid date range.");
             var list = new List<RetailerSaleReport_Response.RetailerSaleReport>();
             for (DateTime date = from; date <= to; date = date.AddDays(1))
             {
