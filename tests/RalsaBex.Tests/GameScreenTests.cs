@@ -75,8 +75,9 @@ public class GameScreenTests(Terminal terminal)
     public void TheClosedDrawsResultIsShownAndTheOldResultsReload()
     {
         GameND game = terminal.Login("1001", "pass1001");
-        var draws = (List<Draw>)Terminal.Get(game, "_AllDrawData")!;
-        Draw closed = draws.Where(d => d.DrawTime < DateTime.Now.AddSeconds(-Terminal.DrawSeconds)).OrderBy(d => d.DrawTime).Last();
+        // The draw before last: closed, even just after midnight when today's list holds none.
+        Draw current = CurrentDraw(game);
+        var closed = new Draw { GameID = current.GameID - 2, GameTypeID = current.GameTypeID, DrawTime = current.DrawTime.AddSeconds(-2 * Terminal.DrawSeconds), DrawName = current.DrawName };
         Terminal.Set(game, "_CurrentDrawData", closed);
         Terminal.Set(game, "_OldResultList", new List<GetRecentResult_Response.RecentResultList>());
 
@@ -104,7 +105,8 @@ public class GameScreenTests(Terminal terminal)
         Terminal.Set(game, "elapsedSecondsforAuth", 39);
         Tick(game, draw.DrawTime.AddSeconds(-50));
         Assert.Equal("Retailer balance changed.", terminal.MessageBoxText());
-        Assert.Equal(balance, decimal.Parse(Text(game, "lblRetailerBalance")));
+        // The label is redrawn once the message box's loop has returned.
+        terminal.WaitFor(() => decimal.Parse(Terminal.Find<Control>(game, "lblRetailerBalance").Text) == balance);
     }
 
     [Fact]

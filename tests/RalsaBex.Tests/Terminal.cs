@@ -23,7 +23,8 @@ public class TerminalCollection : ICollectionFixture<Terminal> { }
 
 public sealed class Terminal : IDisposable
 {
-    public const int DrawSeconds = 102;
+    /// <summary>More than the screen's 101-second countdown, and a whole number of draws a day.</summary>
+    public const int DrawSeconds = 108;
     static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
     readonly Process server;
     Form pump = null!;
@@ -130,6 +131,8 @@ public sealed class Terminal : IDisposable
     /// </summary>
     public GameND Login(string code, string password, bool keepTimer = false)
     {
+        // A test's steps fit in one draw: a draw about to close is waited out.
+        Until(() => DrawSeconds - DateTime.Now.TimeOfDay.TotalSeconds % DrawSeconds > 10, DrawSeconds);
         frmLogin login = OpenLogin();
         OnUi(() =>
         {
