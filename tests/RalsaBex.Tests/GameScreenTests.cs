@@ -4,7 +4,6 @@
  */
 using System.Text.RegularExpressions;
 using Models;
-using Newtonsoft.Json.Linq;
 using RalsaBex.Controls;
 using RalsaBex.Forms;
 using RalsaBex.Game;
@@ -95,15 +94,10 @@ public class GameScreenTests(Terminal terminal)
     public void SessionCheckShowsABalanceChangedOnTheServer()
     {
         GameND game = terminal.Login("1001", "pass1001");
-        Draw draw = CurrentDraw(game);
-        JObject other = Terminal.Session("1001", "pass1001");
-        other["GameID"] = draw.GameID;
-        other["TotalAmount"] = 10;
-        other["Details"] = JArray.FromObject(new[] { new { ChanceID = 3, Item = "11", Point = 10, Qnty = 10 } });
-        decimal balance = (decimal)Terminal.Service("TicketPost", other)["Balance"]!;
+        decimal balance = (decimal)Terminal.Sell(game, "1001", 11)["Balance"]!;
 
         Terminal.Set(game, "elapsedSecondsforAuth", 39);
-        Tick(game, draw.DrawTime.AddSeconds(-50));
+        Tick(game, CurrentDraw(game).DrawTime.AddSeconds(-50));
         Assert.Equal("Retailer balance changed.", terminal.MessageBoxText());
         // The label is redrawn once the message box's loop has returned.
         terminal.WaitFor(() => decimal.Parse(Terminal.Find<Control>(game, "lblRetailerBalance").Text) == balance);
@@ -118,7 +112,7 @@ public class GameScreenTests(Terminal terminal)
         var error = terminal.WaitForm<ErrorMsgBox>();
         Assert.Equal("Login error.", terminal.OnUi(() => Terminal.Find<Label>(error, "lblMessage").Text));
         terminal.OnUi(() => error.Close());
-        terminal.WaitFor(() => Application.OpenForms.OfType<frmLogin>().Single().Visible && !Application.OpenForms.OfType<GameND>().Any());
+        terminal.WaitForLoginWindow();
     }
 
     [Fact]
@@ -232,7 +226,7 @@ public class GameScreenTests(Terminal terminal)
         GameND game = terminal.Login("1001", "pass1001");
         string token = Static_RuntimeVariable.Common_Request.AuthToken;
         Click(game, "btnExit");
-        terminal.WaitFor(() => Application.OpenForms.OfType<frmLogin>().Single().Visible && !Application.OpenForms.OfType<GameND>().Any());
+        terminal.WaitForLoginWindow();
         Assert.Equal(string.Empty, Static_RuntimeVariable.Common_Request.AuthToken);
         Assert.Null(Static_RuntimeVariable.Retailer_Data.Code);
         Assert.False((bool)Terminal.Service("AuthTokenHit", new { AccessCode = "x", AuthToken = token, RetailerID = 1 })["Status"]!);

@@ -12,12 +12,7 @@ public class LoginTests(Terminal terminal)
 {
     string LoginMessage(frmLogin login, string code, string password)
     {
-        terminal.OnUi(() =>
-        {
-            Terminal.Find<TextBox>(login, "txtCode").Text = code;
-            Terminal.Find<TextBox>(login, "txtPassword").Text = password;
-            Terminal.Find<Button>(login, "btnLogin").PerformClick();
-        });
+        terminal.SubmitLogin(login, code, password);
         Label message = Terminal.Find<Label>(login, "lblMessage");
         terminal.WaitFor(() => message.Text != "" && message.Text != Static_FixedVariable.Message_PleaseWait);
         return terminal.OnUi(() => message.Text);

@@ -124,6 +124,20 @@ public sealed class Terminal : IDisposable
         return OnUi(() => { var login = new frmLogin(); login.Show(); return login; });
     }
 
+    /// <summary>Types the code and password into the login window and presses Login.</summary>
+    public void SubmitLogin(frmLogin login, string code, string password)
+    {
+        OnUi(() =>
+        {
+            Find<TextBox>(login, "txtCode").Text = code;
+            Find<TextBox>(login, "txtPassword").Text = password;
+            Find<Button>(login, "btnLogin").PerformClick();
+        });
+    }
+
+    /// <summary>Waits until the game screen has gone and the login window is back.</summary>
+    public void WaitForLoginWindow() => WaitFor(() => Application.OpenForms.OfType<frmLogin>().Single().Visible && !Application.OpenForms.OfType<GameND>().Any());
+
     /// <summary>
     /// Logs in through the login window and waits for the game screen to finish loading. Unless
     /// asked to keep it, the screen's draw timer is stopped, so no session check or result
@@ -133,13 +147,7 @@ public sealed class Terminal : IDisposable
     {
         // A test's steps fit in one draw: a draw about to close is waited out.
         Until(() => DrawSeconds - DateTime.Now.TimeOfDay.TotalSeconds % DrawSeconds > 10, DrawSeconds);
-        frmLogin login = OpenLogin();
-        OnUi(() =>
-        {
-            Find<TextBox>(login, "txtCode").Text = code;
-            Find<TextBox>(login, "txtPassword").Text = password;
-            Find<Button>(login, "btnLogin").PerformClick();
-        });
+        SubmitLogin(OpenLogin(), code, password);
         GameND game = WaitForm<GameND>();
         WaitFor(() => Find<Label>(game, "lblDrawName").Text != "" && Get(game, "loadingForm") == null);
         if (!keepTimer)
@@ -162,6 +170,19 @@ public sealed class Terminal : IDisposable
     {
         JObject login = Service("RetailerLogin", new { AccessCode = "x", Code = code, Password = password });
         return JObject.FromObject(new { AccessCode = "x", AuthToken = (string)login["AuthToken"]!, RetailerID = (int)login["ID"]! });
+    }
+
+    /// <summary>
+    /// Sells a ticket of the given numbers, one each, on the game screen's current draw, as
+    /// another terminal would, and returns the service's reply.
+    /// </summary>
+    public static JObject Sell(GameND game, string code, params int[] numbers)
+    {
+        JObject ticket = Session(code, "pass" + code);
+        ticket["GameID"] = ((Models.DrawTimeList_Response.DrawTimeList)Get(game, "_CurrentDrawData")!).GameID;
+        ticket["TotalAmount"] = numbers.Length * 10;
+        ticket["Details"] = JArray.FromObject(numbers.Select(n => new { ChanceID = 3, Item = n.ToString("D2"), Point = 10, Qnty = 10 }));
+        return Service("TicketPost", ticket);
     }
 
     /// <summary>Waits for the next page printed after <paramref name="since"/> and returns its text.</summary>

@@ -2,7 +2,6 @@
  * Jobs 13 to 16: claim, cancel, old results and history, through the windows the game screen
  * opens, against the stand-in.
  */
-using Newtonsoft.Json.Linq;
 using RalsaBex.Forms;
 using RalsaBex.Game;
 using Static;
@@ -13,14 +12,13 @@ namespace RalsaBex.Tests;
 [Collection("terminal")]
 public class TicketWindowTests(Terminal terminal)
 {
-    /// <summary>Sells a ticket of the given numbers, one each, on the game screen's current draw.</summary>
-    static int Sell(GameND game, string code, params int[] numbers)
+    static int Sell(GameND game, string code, params int[] numbers) => (int)Terminal.Sell(game, code, numbers)["TicketID"]!;
+
+    /// <summary>Waits for the screen to show the retailer's balance as the service holds it.</summary>
+    void ShowsTheServersBalance(GameND game, string code)
     {
-        JObject ticket = Terminal.Session(code, "pass" + code);
-        ticket["GameID"] = ((Draw)Terminal.Get(game, "_CurrentDrawData")!).GameID;
-        ticket["TotalAmount"] = numbers.Length * 10;
-        ticket["Details"] = JArray.FromObject(numbers.Select(n => new { ChanceID = 3, Item = n.ToString("D2"), Point = 10, Qnty = 10 }));
-        return (int)Terminal.Service("TicketPost", ticket)["TicketID"]!;
+        decimal balance = (decimal)Terminal.Service("AuthTokenHit", Terminal.Session(code, "pass" + code))["Common_Balance"]!;
+        terminal.WaitFor(() => decimal.Parse(Terminal.Find<Label>(game, "lblRetailerBalance").Text) == balance);
     }
 
     /// <summary>Types the ticket ID into the barcode box and claims it with Enter, or cancels it.</summary>
@@ -71,8 +69,7 @@ public class TicketWindowTests(Terminal terminal)
         Assert.Contains(ticket + ":", text);
         Assert.Contains("Amount : 20", text);
         Close(popup);
-        decimal balance = (decimal)Terminal.Service("AuthTokenHit", Terminal.Session("1001", "pass1001"))["Common_Balance"]!;
-        terminal.WaitFor(() => decimal.Parse(Terminal.Find<Label>(game, "lblRetailerBalance").Text) == balance);
+        ShowsTheServersBalance(game, "1001");
     }
 
     [Fact]
@@ -95,8 +92,7 @@ public class TicketWindowTests(Terminal terminal)
         Assert.Contains("Silver Coin 10", printed);
         Assert.Contains("Ack. " + winner, printed);
         terminal.WaitFor(() => popup.IsDisposed);
-        decimal balance = (decimal)Terminal.Service("AuthTokenHit", Terminal.Session("1002", "pass1002"))["Common_Balance"]!;
-        terminal.WaitFor(() => decimal.Parse(Terminal.Find<Label>(game, "lblRetailerBalance").Text) == balance);
+        ShowsTheServersBalance(game, "1002");
 
         popup = Open(game, winner.ToString());
         Message(popup, "No claim found.");
