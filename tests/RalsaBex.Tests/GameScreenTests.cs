@@ -79,6 +79,8 @@ public class GameScreenTests(Terminal terminal)
         var closed = new Draw { GameID = current.GameID - 2, GameTypeID = current.GameTypeID, DrawTime = current.DrawTime.AddSeconds(-2 * Terminal.DrawSeconds), DrawName = current.DrawName };
         Terminal.Set(game, "_CurrentDrawData", closed);
         Terminal.Set(game, "_OldResultList", new List<GetRecentResult_Response.RecentResultList>());
+        terminal.OnUi(() => Terminal.Call(game, "RefreshOldResultGrid"));
+        DataGridView grid = Terminal.Find<DataGridView>(game, "dataGridViewOldResult");
 
         Tick(game, closed.DrawTime.AddSeconds(-1));
         Tick(game, CurrentDraw(game).DrawTime.AddSeconds(-(Terminal.DrawSeconds - 6) - 1));
@@ -86,7 +88,7 @@ public class GameScreenTests(Terminal terminal)
         var animation = terminal.WaitForm<frmResultAnimation>();
         string result = (string)Terminal.Service("GetSingleResult?DrawID=" + closed.GameID, Terminal.Session("1001", "pass1001"))["Result"]!;
         Assert.Equal("NR" + result, terminal.OnUi(() => Terminal.Find<Label>(animation, "lblResult").Text));
-        terminal.WaitFor(() => ((List<GetRecentResult_Response.RecentResultList>)Terminal.Get(game, "_OldResultList")!).Count > 0, 15);
+        terminal.WaitFor(() => ((List<GetRecentResult_Response.RecentResultList_Double>)grid.DataSource).Count > 0, 15);
         Assert.False(terminal.OnUi(() => animation.Visible));
     }
 

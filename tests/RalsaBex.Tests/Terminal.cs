@@ -61,8 +61,19 @@ public sealed class Terminal : IDisposable
         server.Kill();
     }
 
-    public void OnUi(Action action) => pump.Invoke(action);
-    public T OnUi<T>(Func<T> func) => (T)pump.Invoke(func);
+    public void OnUi(Action action) => OnUi<object?>(() => { action(); return null; });
+
+    /// <summary>Runs on the UI thread; a UI thread that stays blocked fails the test instead of hanging the run.</summary>
+    public T OnUi<T>(Func<T> func)
+    {
+        if (!pump.InvokeRequired)
+            return func();
+        IAsyncResult call = pump.BeginInvoke(func);
+        if (!call.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(60)))
+            throw new TimeoutException("The UI thread did not answer within 60 s.");
+        return (T)pump.EndInvoke(call)!;
+    }
+
     /// <summary>Starts a user action that may open a modal window, without waiting for it.</summary>
     public void Post(Action action) => pump.BeginInvoke(action);
 
@@ -145,8 +156,10 @@ public sealed class Terminal : IDisposable
     /// </summary>
     public GameND Login(string code, string password, bool keepTimer = false)
     {
-        // A test's steps fit in one draw: a draw about to close is waited out.
-        Until(() => DrawSeconds - DateTime.Now.TimeOfDay.TotalSeconds % DrawSeconds > 10, DrawSeconds);
+        // A test's steps fit in one draw, and none runs while the screen fetches the last draw's
+        // result: the last screen is closed, then a draw's first 8 and last 10 seconds are waited out.
+        CloseAll();
+        Until(() => DrawSeconds - DateTime.Now.TimeOfDay.TotalSeconds % DrawSeconds is > 10 and < DrawSeconds - 8, DrawSeconds);
         SubmitLogin(OpenLogin(), code, password);
         GameND game = WaitForm<GameND>();
         WaitFor(() => Find<Label>(game, "lblDrawName").Text != "" && Get(game, "loadingForm") == null);
