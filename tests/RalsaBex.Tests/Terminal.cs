@@ -157,10 +157,11 @@ public sealed class Terminal : IDisposable
     public GameND Login(string code, string password, bool keepTimer = false)
     {
         // A test's steps fit in one draw, and none runs while the screen fetches the last draw's
-        // result: the last screen is closed, then a draw's first 8 and last 10 seconds are waited out.
-        CloseAll();
+        // result: the login window replaces the last screen, then a draw's first 8 and last 10
+        // seconds are waited out.
+        frmLogin login = OpenLogin();
         Until(() => DrawSeconds - DateTime.Now.TimeOfDay.TotalSeconds % DrawSeconds is > 10 and < DrawSeconds - 8, DrawSeconds);
-        SubmitLogin(OpenLogin(), code, password);
+        SubmitLogin(login, code, password);
         GameND game = WaitForm<GameND>();
         WaitFor(() => Find<Label>(game, "lblDrawName").Text != "" && Get(game, "loadingForm") == null);
         if (!keepTimer)
