@@ -172,7 +172,7 @@ namespace WinPrinting
                 // Runs for every report type, loading the image from the path in _logo and
                 // centring it on the 200-wide page, so a 120-wide image starts at (200 - 120) / 2
                 // = 40. The top then moves down by 36 whatever the image height is.
-                Image imgLogo = Image.FromFile(_logo);
+                using Image imgLogo = Image.FromFile(_logo);
                 e.Graphics.DrawImage(imgLogo, ((intDocumentSize - imgLogo.Width) / 2), intTop, imgLogo.Width, imgLogo.Height);
                 intTop += intOffset_Large + intOffset_Large;
             }
@@ -327,7 +327,7 @@ namespace WinPrinting
                         var response = barcode.GetImageData(SaveTypes.Png);
                         using (MemoryStream ms = new MemoryStream(response))
                         {
-                            Image barImage = Image.FromStream(ms);
+                            using Image barImage = Image.FromStream(ms);
                             // Drawn at the barcode's own width and height; the top then moves by
                             // intBarcodeHeight (80), not by the image height.
                             e.Graphics.DrawImage(barImage, intLeft, intTop, barcode.Width, barcode.Height);

@@ -216,10 +216,39 @@ public class GameScreenTests(Terminal terminal)
         Assert.Contains("Ack . " + ticket, printed);
         Assert.Contains("**Duplicate**", printed);
 
+        // A lookup the service refuses: its message, and no reprint after it.
+        string token = Static_RuntimeVariable.Common_Request.AuthToken;
+        Static_RuntimeVariable.Common_Request.AuthToken = "expired";
+        try
+        {
+            Click(game, "btnLastReceipt");
+            Assert.Equal("Invalid or expired AuthToken.", terminal.MessageBoxText());
+            Assert.Throws<TimeoutException>(() => terminal.MessageBoxText(3));
+        }
+        finally
+        {
+            Static_RuntimeVariable.Common_Request.AuthToken = token;
+        }
+
         Type(game, 5, "1");
         Click(game, "btnBuy");
         terminal.WaitFor(() => Static_RuntimeVariable.LastTicketID != ticket);
         Click(game, "btnChip1");
+        terminal.WaitFor(() => !(bool)Terminal.Get(game, "isApiCallInProgress")!);
+
+        // A reply other than 200: the network error, then the screen closes to the login window.
+        string url = Terminal.SetServiceSetting("ServiceBaseURL", "http://127.0.0.1:5072/none/");
+        try
+        {
+            Click(game, "btnLastReceipt");
+            var error = terminal.WaitForm<ErrorMsgBox>();
+            terminal.OnUi(() => Terminal.Find<Button>(error, "btnOk").PerformClick());
+            terminal.WaitForLoginWindow();
+        }
+        finally
+        {
+            Terminal.SetServiceSetting("ServiceBaseURL", url);
+        }
     }
 
     [Fact]

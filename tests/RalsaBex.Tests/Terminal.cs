@@ -105,12 +105,15 @@ public sealed class Terminal : IDisposable
     {
         Form? box = null;
         WaitFor(() => (box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible)) != null, seconds);
-        return OnUi(() =>
+        string text = OnUi(() =>
         {
             string text = BoxText(box!)!;
             box.Close();
             return text;
         });
+        // A box that a worker thread shows closes on that thread, a moment later.
+        WaitFor(() => !box!.Visible);
+        return text;
     }
 
     public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
@@ -167,6 +170,15 @@ public sealed class Terminal : IDisposable
         if (!keepTimer)
             StopTimer(game);
         return game;
+    }
+
+    /// <summary>Sets one of Static_ServiceVariable's settings, as another build would hold it, and returns the one before.</summary>
+    public static string SetServiceSetting(string name, string value)
+    {
+        FieldInfo field = typeof(Static.Static_ServiceVariable).GetField($"<{name}>k__BackingField", BindingFlags.Static | BindingFlags.NonPublic)!;
+        string before = (string)field.GetValue(null)!;
+        field.SetValue(null, value);
+        return before;
     }
 
     /// <summary>Stops the game screen's own timer, so a test steps it one tick at a time.</summary>

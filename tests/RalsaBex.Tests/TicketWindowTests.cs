@@ -49,13 +49,27 @@ public class TicketWindowTests(Terminal terminal)
     void Close(frmClaimPopup popup) => terminal.OnUi(() => { if (!popup.IsDisposed) popup.Close(); });
 
     [Fact]
-    public void AnEmptyBoxOrAWrongIDFindsNoTicket()
+    public void AnEmptyBoxAWrongIDOrNoServiceFindsNoTicket()
     {
         GameND game = terminal.Login("1001", "pass1001");
         terminal.Post(() => Terminal.Call(game, "txtBarcode_KeyDown", null, new KeyEventArgs(Keys.Enter)));
         Assert.Equal("Enter barcode.", terminal.MessageBoxText());
         frmClaimPopup popup = Open(game, "987654");
         Message(popup, Static_FixedVariable.WrongTicket);
+        Close(popup);
+
+        // The service out of reach: the lookup's error is shown and the popup stays open to close.
+        string url = Terminal.SetServiceSetting("ServiceBaseURL", "http://127.0.0.1:1/");
+        try
+        {
+            popup = Open(game, "987654");
+            Assert.NotEmpty(terminal.MessageBoxText());
+        }
+        finally
+        {
+            Terminal.SetServiceSetting("ServiceBaseURL", url);
+        }
+        Assert.True(terminal.OnUi(() => Terminal.Find<Button>(popup, "btnOk").Visible));
         Close(popup);
     }
 
@@ -64,6 +78,14 @@ public class TicketWindowTests(Terminal terminal)
     {
         GameND game = terminal.Login("1001", "pass1001");
         int ticket = Sell(game, "1001", 12, 34);
+        // Ok pressed while the popup still looks the ticket up cancels nothing.
+        terminal.OnUi(() =>
+        {
+            var early = new frmClaimPopup(RalsaBex.Services.UtilityHelper.PopupMode.CancelPopup, ticket);
+            early.Show(game);
+            Terminal.Find<Button>(early, "btnOk").PerformClick();
+        });
+        Thread.Sleep(2000);
         frmClaimPopup popup = Open(game, ticket.ToString(), cancel: true);
         string text = Message(popup, "Following transaction cancelled & credited");
         Assert.Contains(ticket + ":", text);
@@ -79,6 +101,7 @@ public class TicketWindowTests(Terminal terminal)
         DateTime drawTime = ((Draw)Terminal.Get(game, "_CurrentDrawData")!).DrawTime;
         int low = Sell(game, "1002", Enumerable.Range(0, 50).ToArray());
         int high = Sell(game, "1002", Enumerable.Range(50, 50).ToArray());
+        int all = Sell(game, "1002", Enumerable.Range(0, 100).ToArray());
         Thread.Sleep(drawTime - DateTime.Now + TimeSpan.FromSeconds(2));
 
         string result = (string)Terminal.Service("RetailerTicketInfoByID?TicketID=" + low, Terminal.Session("1002", "pass1002"))["datalist"]![0]!["Result"]!;
@@ -92,6 +115,26 @@ public class TicketWindowTests(Terminal terminal)
         Assert.Contains("Silver Coin 10", printed);
         Assert.Contains("Ack. " + winner, printed);
         terminal.WaitFor(() => popup.IsDisposed);
+        ShowsTheServersBalance(game, "1002");
+
+        // A claim time the terminal's culture cannot read: the claim stands and the popup says so.
+        popup = Open(game, all.ToString());
+        Message(popup, "You Got 10 Silver Coin Points 900");
+        var culture = Thread.CurrentThread.CurrentCulture;
+        terminal.OnUi(() =>
+        {
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ar-SA");
+            Terminal.Find<Button>(popup, "btnYes").PerformClick();
+        });
+        try
+        {
+            Message(popup, Static_FixedVariable.Message_ClaimSuccedded);
+        }
+        finally
+        {
+            terminal.OnUi(() => Thread.CurrentThread.CurrentCulture = culture);
+        }
+        Close(popup);
         ShowsTheServersBalance(game, "1002");
 
         popup = Open(game, winner.ToString());
@@ -121,6 +164,12 @@ public class TicketWindowTests(Terminal terminal)
         string result = (string)Terminal.Service("GetSingleResult?DrawID=" + drawID, Terminal.Session("1001", "pass1001"))["Result"]!;
         Assert.Equal("NR" + result, terminal.OnUi(() => Terminal.Find<Label>(viewer, "lblResult").Text));
         Assert.Contains(drawName, terminal.OnUi(() => Terminal.Find<Label>(viewer, "lblDrawName").Text));
+
+        // A date without draws empties the list of the date before.
+        terminal.OnUi(() => viewer.Close());
+        terminal.WaitFor(() => !(bool)Terminal.Get(selector, "isApiCallInProgress")!);
+        terminal.OnUi(() => Terminal.Find<DateTimePicker>(selector, "dtSeelctedDate").Value = DateTime.Today.AddDays(1));
+        terminal.WaitFor(() => draws.Items.Count == 0);
     }
 
     [Fact]

@@ -1,7 +1,7 @@
 /*
  * A modal error dialog: the caption is the window title, a heading names the kind of fault, the
  * message is shown large and the detail (such as an HTTP status) smaller below it. OK, also the
- * Enter key, closes it with DialogResult.OK.
+ * Enter key, closes it with DialogResult.OK and releases it, as its callers drop it after showing.
  */
 using RalsaBex.Common;
 
@@ -22,6 +22,7 @@ namespace RalsaBex.Forms
         {
             DialogResult = DialogResult.OK;
             Close();
+            Dispose();
         }
     }
 }

@@ -132,7 +132,21 @@ namespace RalsaBex.Forms
         /// </summary>
         async private void frmClaimPopup_Load(object sender, EventArgs e)
         {
-            var ticketData = await TicketInfoFromServer(_ticketID);
+            Models.RetailerTicketList_Response ticketData;
+            try
+            {
+                ticketData = await TicketInfoFromServer(_ticketID);
+            }
+            catch (Exception ex)
+            {
+                // An unreachable service or a timeout is shown as ClaimTicket and CancelTicket
+                // show theirs; Ok still closes the popup.
+                MessageBox.Show(ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            // Ok closed the popup while the lookup ran, so nothing is claimed or cancelled.
+            if (IsDisposed)
+                return;
 
             // A null result (missing auth, non-OK status) and an empty datalist both end in the
             // wrong-ticket message, and only the first entry is read after this.
@@ -231,13 +245,13 @@ namespace RalsaBex.Forms
                                                 {
                                                     // ClaimTime is parsed with DateTime.Parse under the
                                                     // current culture; if parsing or printing throws,
-                                                    // the empty catch skips Close and the popup stays
-                                                    // open.
+                                                    // the popup stays open and says that the claim went
+                                                    // through and why no receipt printed.
                                                     printerController.PrintClaim(Static.Static_RuntimeVariable.Retailer_Data.Code, TicketID, ReturnData.ClaimAmt, DateTime.Parse(ReturnData.ClaimTime));
                                                     this.Close();
                                                     this.Dispose();
                                                 }
-                                                catch (Exception) { };
+                                                catch (Exception ex) { ShowBasicMessage(Static.Static_FixedVariable.Message_ClaimSuccedded + Environment.NewLine + ex.Message); };
                                             }
                                             else
                                             {
@@ -247,7 +261,7 @@ namespace RalsaBex.Forms
                                     }
                                     else
                                     {
-                                        ShowBasicMessage(ReturnData?.Message);
+                                        this.Invoke(new Action(() => ShowBasicMessage(Static.Static_FixedVariable.Message_TicketClaimError)));
                                     }
                                 }
                                 else
@@ -319,14 +333,14 @@ namespace RalsaBex.Forms
                                 }
                                 else
                                 {
-                                    ShowBasicMessage(Static.Static_FixedVariable.Message_TicketCancelError);
+                                    this.Invoke(new Action(() => ShowBasicMessage(Static.Static_FixedVariable.Message_TicketCancelError)));
                                 }
                             }
                             else
                             {
                                 // Unlike ClaimTicket, a non-OK status here is shown in the popup's
                                 // label instead of a message box.
-                                ShowBasicMessage(Static.Static_FixedVariable.Error_Code_NetworkIssue);
+                                this.Invoke(new Action(() => ShowBasicMessage(Static.Static_FixedVariable.Error_Code_NetworkIssue)));
                             }
                         }
                     }
@@ -340,7 +354,7 @@ namespace RalsaBex.Forms
         }
         /// <summary>
         /// Returns the deserialized ticket list, or null when auth data is missing or the status is
-        /// not OK; the request has no try/catch here.
+        /// not OK; the request has no try/catch here, frmClaimPopup_Load catches its failure.
         /// </summary>
         private async Task<Models.RetailerTicketList_Response> TicketInfoFromServer(int TicketID)
         {

@@ -86,7 +86,7 @@ namespace RalsaBex.Forms
         private async Task DrawNameLoad(int GameTypeID, DateTime DrawDate)
         {
             // Requests are sent only when an auth token and retailer ID exist. Otherwise the
-            // method does nothing.
+            // method only clears the busy flag.
             if (!string.IsNullOrEmpty(Static_RuntimeVariable.Common_Request.AuthToken)
                 && Static_RuntimeVariable.Common_Request != null
                 && Static_RuntimeVariable.Common_Request.RetailerID != null)
@@ -121,8 +121,8 @@ namespace RalsaBex.Forms
 
                             if (jsonResult != null && jsonResult.Status)
                             {
-                                // An empty list leaves the combo box bound to whatever it showed
-                                // before.
+                                // An empty list is bound as well, so the combo box no longer
+                                // offers the draws of the date shown before.
                                 if (jsonResult.Datalist.Count > 0)
                                 {
                                     var drawData = jsonResult.Datalist.ToList();
@@ -139,6 +139,10 @@ namespace RalsaBex.Forms
 
                                     }));
                                 }
+                                else
+                                {
+                                    this.Invoke((MethodInvoker)(() => comboDrawName.DataSource = jsonResult.Datalist));
+                                }
                             }
                             else
                             {
@@ -149,9 +153,12 @@ namespace RalsaBex.Forms
                         }
                         else
                         {
-                            var err = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, response.StatusCode.ToString(), "Reload", ErrorCategory.Ethernet);
-                            err.ShowDialog();
-                            this.Close();
+                            this.Invoke((MethodInvoker)(() =>
+                            {
+                                var err = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, response.StatusCode.ToString(), "Reload", ErrorCategory.Ethernet);
+                                err.ShowDialog();
+                                this.Close();
+                            }));
                         }
                     }
                     catch (Exception ex)
@@ -165,6 +172,8 @@ namespace RalsaBex.Forms
                     }
                 }
             }
+            else
+                isApiCallInProgress = false;
         }
 
         private async Task LoadSingleResult(int DrawID, DateTime DrawDate, string DrawName)
@@ -224,6 +233,8 @@ namespace RalsaBex.Forms
                     }
                 }
             }
+            else
+                isApiCallInProgress = false;
         }
 
         /// <summary>

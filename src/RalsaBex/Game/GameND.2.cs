@@ -5,7 +5,7 @@
  * new short-lived HttpClient built from the Static_ServiceVariable settings. A response counts as
  * success only when the status code is 200 and the deserialized body has Status true. On success
  * the data is returned to its handler, or a sold ticket is handed on through Invoke; a failed
- * fetch returns null. Most failures show ErrorMsgBox and
+ * fetch returns null. Most failures show ErrorMsgBox through Invoke, on the form's thread, and
  * then close and dispose the form, so nothing should touch the form after such a call.
  */
 using RalsaBex.Forms;
@@ -63,24 +63,30 @@ public partial class GameND : Form
                     {
                         // The status code here is always 200, so the box shows "OK" even though
                         // the failure came from the body.
-                        ErrorMsgBox _error = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, response.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
-                        _error.ShowDialog(this);
-                        // After Close and Dispose, later Invoke calls or label updates on this
-                        // form would hit a disposed control.
-                        this.Close();
-                        this.Dispose();
+                        this.Invoke((Action)(() =>
+                        {
+                            ErrorMsgBox _error = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, response.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
+                            _error.ShowDialog(this);
+                            // After Close and Dispose, later Invoke calls or label updates on this
+                            // form would hit a disposed control.
+                            this.Close();
+                            this.Dispose();
 
-                        _error = null;
+                            _error = null;
+                        }));
                     }
                 }
                 else
                 {
-                    ErrorMsgBox _error = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, response.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
-                    _error.ShowDialog(this);
-                    this.Close();
-                    this.Dispose();
+                    this.Invoke((Action)(() =>
+                    {
+                        ErrorMsgBox _error = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, response.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
+                        _error.ShowDialog(this);
+                        this.Close();
+                        this.Dispose();
 
-                    _error = null;
+                        _error = null;
+                    }));
                 }
             }
         }
@@ -124,22 +130,28 @@ public partial class GameND : Form
                         {
                             // Service refusal and non-200 status both close the form, the same as
                             // in GetRecentResultList.
+                            this.Invoke((Action)(() =>
+                            {
+                                ErrorMsgBox _error = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, response.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
+                                _error.ShowDialog(this);
+                                this.Close();
+                                this.Dispose();
+
+                                _error = null;
+                            }));
+                        }
+                    }
+                    else
+                    {
+                        this.Invoke((Action)(() =>
+                        {
                             ErrorMsgBox _error = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, response.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
                             _error.ShowDialog(this);
                             this.Close();
                             this.Dispose();
 
                             _error = null;
-                        }
-                    }
-                    else
-                    {
-                        ErrorMsgBox _error = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, response.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
-                        _error.ShowDialog(this);
-                        this.Close();
-                        this.Dispose();
-
-                        _error = null;
+                        }));
                     }
                 }
                 catch (Exception EX)
@@ -186,22 +198,28 @@ public partial class GameND : Form
                         }
                         else
                         {
+                            this.Invoke((Action)(() =>
+                            {
+                                ErrorMsgBox _error = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, response.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
+                                _error.ShowDialog(this);
+                                this.Close();
+                                this.Dispose();
+
+                                _error = null;
+                            }));
+                        }
+                    }
+                    else
+                    {
+                        this.Invoke((Action)(() =>
+                        {
                             ErrorMsgBox _error = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, response.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
                             _error.ShowDialog(this);
                             this.Close();
                             this.Dispose();
 
                             _error = null;
-                        }
-                    }
-                    else
-                    {
-                        ErrorMsgBox _error = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, response.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
-                        _error.ShowDialog(this);
-                        this.Close();
-                        this.Dispose();
-
-                        _error = null;
+                        }));
                     }
                 }
                 catch (Exception EX)
@@ -259,12 +277,15 @@ public partial class GameND : Form
                     else
                     {
                         // Only a non-200 status closes the form in this method.
-                        ErrorMsgBox _error = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, response.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
-                        _error.ShowDialog(this);
-                        this.Close();
-                        this.Dispose();
+                        this.Invoke((Action)(() =>
+                        {
+                            ErrorMsgBox _error = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, response.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
+                            _error.ShowDialog(this);
+                            this.Close();
+                            this.Dispose();
 
-                        _error = null;
+                            _error = null;
+                        }));
                     }
                 }
                 catch (Exception EX)

@@ -89,11 +89,14 @@ namespace RalsaBex.Game
                                 // Only status 200 counts as success, so any other code, including
                                 // other 2xx codes, lands here, and the code name becomes the
                                 // dialog's detail text.
-                                ErrorMsgBox frmError = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, httpResponseMessage.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
-                                // ShowDialog blocks until the user dismisses the error, and only
-                                // then is the form closed and disposed.
-                                frmError.ShowDialog(this); this.Close(); this.Dispose();
-                                frmError = null;
+                                this.Invoke(new Action(() =>
+                                {
+                                    ErrorMsgBox frmError = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, httpResponseMessage.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
+                                    // ShowDialog blocks until the user dismisses the error, and only
+                                    // then is the form closed and disposed.
+                                    frmError.ShowDialog(this); this.Close(); this.Dispose();
+                                    frmError = null;
+                                }));
                             }
                             httpResponseMessage = null;
                         }
@@ -108,6 +111,10 @@ namespace RalsaBex.Game
                             isApiCallInProgress = false;
                         }
                     }
+                    // A summary that failed or found no ticket has nothing to reprint; its failure
+                    // has been shown already.
+                    if (TicketData.datalist == null || TicketData.datalist.Count < 1)
+                        return;
                     // The details path takes the first ticket in the summary's datalist, not the
                     // TicketID that was passed in.
                     path = string.Format(Static_ServiceVariable.ServiceURL_RetailerTicketDetails, TicketData.datalist[0].TicketID.ToString());
@@ -152,9 +159,12 @@ namespace RalsaBex.Game
                             {
                                 // Same handling as the summary failure: the modal error comes
                                 // first, then the form is closed and disposed.
-                                ErrorMsgBox frmError = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, httpResponseMessage.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
-                                frmError.ShowDialog(this); this.Close(); this.Dispose();
-                                frmError = null;
+                                this.Invoke(new Action(() =>
+                                {
+                                    ErrorMsgBox frmError = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, httpResponseMessage.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
+                                    frmError.ShowDialog(this); this.Close(); this.Dispose();
+                                    frmError = null;
+                                }));
                             }
                             httpResponseMessage = null;
                         }
@@ -174,8 +184,8 @@ namespace RalsaBex.Game
             }
             catch (Exception ex)
             {
-                // Catches what the inner blocks do not, such as building the details path from
-                // TicketData before the second request starts.
+                // Catches what the inner blocks do not, such as building the request content
+                // before the first request starts.
                 MessageBox.Show(ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -235,9 +245,12 @@ namespace RalsaBex.Game
                             {
                                 // A non-OK status shows the error with the Reload tag, then closes
                                 // and disposes the form without clearing the session.
-                                ErrorMsgBox frmError = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, httpResponseMessage.StatusCode.ToString(), "Reload", Common.ErrorCategory.Ethernet);
-                                frmError.ShowDialog(this); this.Close(); this.Dispose();
-                                frmError = null;
+                                this.Invoke(new Action(() =>
+                                {
+                                    ErrorMsgBox frmError = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, httpResponseMessage.StatusCode.ToString(), "Reload", Common.ErrorCategory.Ethernet);
+                                    frmError.ShowDialog(this); this.Close(); this.Dispose();
+                                    frmError = null;
+                                }));
                             }
                             httpResponseMessage = null;
                         }

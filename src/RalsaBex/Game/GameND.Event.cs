@@ -161,10 +161,13 @@ namespace RalsaBex.Game
                     {
                         // The dialog reuses the "Login" title and the Ethernet category. The form
                         // then closes and disposes itself, which ends the game screen.
-                        ErrorMsgBox dialog = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, response.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
-                        dialog.ShowDialog(this);
-                        Close();
-                        Dispose();
+                        Invoke(new Action(() =>
+                        {
+                            ErrorMsgBox dialog = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, response.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
+                            dialog.ShowDialog(this);
+                            Close();
+                            Dispose();
+                        }));
                     }
 
                 }
@@ -206,9 +209,9 @@ namespace RalsaBex.Game
                     drawName);
                 else MessageBox.Show("No printer installed.", string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show((ex).Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -247,9 +250,9 @@ namespace RalsaBex.Game
                                 string.Empty, true, true, Convert.ToDecimal(ReturnData.datalist.Sum(x => x.Qnty)), drawName);
                             else MessageBox.Show("No printer installed.", string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
-
+                            MessageBox.Show((ex).Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                 }
