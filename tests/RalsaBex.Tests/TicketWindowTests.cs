@@ -168,7 +168,7 @@ public class TicketWindowTests(Terminal terminal)
         // A date without draws empties the list of the date before.
         terminal.OnUi(() => viewer.Close());
         terminal.WaitFor(() => !(bool)Terminal.Get(selector, "isApiCallInProgress")!);
-        terminal.OnUi(() => Terminal.Find<DateTimePicker>(selector, "dtSeelctedDate").Value = DateTime.Today.AddDays(1));
+        terminal.OnUi(() => Terminal.Find<DateTimePicker>(selector, "dtSelectedDate").Value = DateTime.Today.AddDays(1));
         terminal.WaitFor(() => draws.Items.Count == 0);
     }
 

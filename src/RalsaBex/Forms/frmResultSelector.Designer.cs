@@ -34,7 +34,7 @@ namespace RalsaBex.Forms
             btnOk = new CustomControls.RJControls.RJButton();
             comboDrawName = new ComboBox();
             label2 = new Label();
-            dtSeelctedDate = new DateTimePicker();
+            dtSelectedDate = new DateTimePicker();
             label1 = new Label();
             panel2 = new Panel();
             btnBack = new CustomControls.RJControls.RJButton();
@@ -66,7 +66,7 @@ namespace RalsaBex.Forms
             panel1.Controls.Add(btnOk);
             panel1.Controls.Add(comboDrawName);
             panel1.Controls.Add(label2);
-            panel1.Controls.Add(dtSeelctedDate);
+            panel1.Controls.Add(dtSelectedDate);
             panel1.Controls.Add(label1);
             panel1.Location = new Point(55, 20);
             panel1.Margin = new Padding(20, 20, 10, 100);
@@ -136,16 +136,16 @@ namespace RalsaBex.Forms
             label2.TabIndex = 2;
             label2.Text = "Game Event Code  :";
             // 
-            // dtSeelctedDate
+            // dtSelectedDate
             // 
-            dtSeelctedDate.Font = new Font("Calibri", 14F, FontStyle.Regular, GraphicsUnit.Point);
-            dtSeelctedDate.Format = DateTimePickerFormat.Short;
-            dtSeelctedDate.Location = new Point(170, 72);
-            dtSeelctedDate.Name = "dtSeelctedDate";
-            dtSeelctedDate.Size = new Size(214, 30);
-            dtSeelctedDate.TabIndex = 1;
-            dtSeelctedDate.Value = new DateTime(2024, 7, 14, 17, 13, 32, 0);
-            dtSeelctedDate.ValueChanged += dtSeelctedDate_ValueChanged;
+            dtSelectedDate.Font = new Font("Calibri", 14F, FontStyle.Regular, GraphicsUnit.Point);
+            dtSelectedDate.Format = DateTimePickerFormat.Short;
+            dtSelectedDate.Location = new Point(170, 72);
+            dtSelectedDate.Name = "dtSelectedDate";
+            dtSelectedDate.Size = new Size(214, 30);
+            dtSelectedDate.TabIndex = 1;
+            dtSelectedDate.Value = new DateTime(2024, 7, 14, 17, 13, 32, 0);
+            dtSelectedDate.ValueChanged += dtSelectedDate_ValueChanged;
             // 
             // label1
             // 
@@ -207,7 +207,7 @@ namespace RalsaBex.Forms
             StartPosition = FormStartPosition.CenterScreen;
             Text = "resultSelect";
             WindowState = FormWindowState.Maximized;
-            Load += frmResultDate_Load;
+            Load += frmResultSelector_Load;
             tableLayoutPanel1.ResumeLayout(false);
             panel1.ResumeLayout(false);
             panel1.PerformLayout();
@@ -221,7 +221,7 @@ namespace RalsaBex.Forms
         private Panel panel1;
         private Panel panel2;
         private Label label1;
-        private DateTimePicker dtSeelctedDate;
+        private DateTimePicker dtSelectedDate;
         private Label label2;
         private ComboBox comboDrawName;
         private CustomControls.RJControls.RJButton btnOk;

@@ -57,7 +57,7 @@ namespace RalsaBex.Forms
             if (isApiCallInProgress)
                 return;
             isApiCallInProgress = true;
-            Task.Run(() => { LoadSingleResult(drawID, dtSeelctedDate.Value.Date, drawName); });
+            Task.Run(() => { LoadSingleResult(drawID, dtSelectedDate.Value.Date, drawName); });
         }
 
         private void btnExit_Click(object sender, EventArgs e)
@@ -76,11 +76,11 @@ namespace RalsaBex.Forms
         /// Runs once the window exists, so the draw list the request brings back can be shown
         /// through Invoke.
         /// </summary>
-        private void frmResultDate_Load(object sender, EventArgs e)
+        private void frmResultSelector_Load(object sender, EventArgs e)
         {
             // The designer stores a different value and has already wired ValueChanged, so this
-            // assignment raises dtSeelctedDate_ValueChanged and loads today's draw list.
-            dtSeelctedDate.Value = DateTime.Now;
+            // assignment raises dtSelectedDate_ValueChanged and loads today's draw list.
+            dtSelectedDate.Value = DateTime.Now;
         }
 
         private async Task DrawNameLoad(int GameTypeID, DateTime DrawDate)
@@ -247,14 +247,14 @@ namespace RalsaBex.Forms
 
         #region Change Event
 
-        private async void dtSeelctedDate_ValueChanged(object sender, EventArgs e)
+        private async void dtSelectedDate_ValueChanged(object sender, EventArgs e)
         {
             if (isApiCallInProgress)
                 return;
             isApiCallInProgress = true;
            // Sends the fixed game type ID 2 and the date part of the picker value, with the time
            // removed.
-           await Task.Run(() => { DrawNameLoad(2, dtSeelctedDate.Value.Date); });
+           await Task.Run(() => { DrawNameLoad(2, dtSelectedDate.Value.Date); });
         }
     }
     #endregion

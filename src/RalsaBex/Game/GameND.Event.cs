@@ -67,11 +67,11 @@ namespace RalsaBex.Game
         }
         private async Task LoadAllDrawFromServer()
         {
-            DrawTimeList_Response? GameTypeData = await GetRecentResultList();
-            if (GameTypeData == null)
+            DrawTimeList_Response? drawData = await GetDrawTimeList();
+            if (drawData == null)
                 return;
 
-            _AllDrawData = GameTypeData.Datalist;
+            _AllDrawData = drawData.Datalist;
             Invoke(new Action(() =>
             {
                 RefreshOldResultGrid();
@@ -90,11 +90,11 @@ namespace RalsaBex.Game
         {
             try
             {
-                GetRecentResult_Response? OldResultList = await GetRecentResult();
-                if (OldResultList == null)
+                GetRecentResult_Response? recentResult = await GetRecentResult();
+                if (recentResult == null)
                     return;
 
-                _OldResultList = OldResultList.datalist;
+                _OldResultList = recentResult.datalist;
                 Invoke(new Action(RefreshOldResultGrid));
 
             }
@@ -183,7 +183,7 @@ namespace RalsaBex.Game
         /// <summary>
         /// Handles a ticket the service sold (PostTicketToServer hands it on, on the UI thread).
         /// </summary>
-        private void PostToServer(TicketPost_Request ticketData, TicketPost_Response ReturnData)
+        private void HandleSoldTicket(TicketPost_Request ticketData, TicketPost_Response ReturnData)
         {
             // The ticket ID and new balance are stored in the shared runtime state.
             // The entry area is cleared before printing starts, so the screen resets
@@ -218,7 +218,7 @@ namespace RalsaBex.Game
         /// The header fields of the reprint come from the first entry of the ticket list. Its item
         /// lines come from the details list. ReprintLastTicket hands both on, on the UI thread.
         /// </summary>
-        private void RePrintAsync(RetailerTicketList_Response TicketData, RetailerTicketDetails_Response ReturnData)
+        private void RePrintTicket(RetailerTicketList_Response TicketData, RetailerTicketDetails_Response ReturnData)
         {
             // An empty ticket list means nothing is done.
             if (TicketData.datalist.Count > 0)
@@ -240,7 +240,7 @@ namespace RalsaBex.Game
                             // The draw name is matched by the first ticket's GameID in
                             // _AllDrawData.
                             string drawName = _AllDrawData.Where(x => x.GameID == TicketData.datalist[0].GameID).FirstOrDefault().DrawName;
-                            // This call differs from the one in PostToServer in the fixed brand
+                            // This call differs from the one in HandleSoldTicket in the fixed brand
                             // text, the first boolean argument (true here, false there), the
                             // amount taken from SalePoint, and the quantity total, which is
                             // converted from the detail sum with Convert.ToDecimal.
@@ -262,7 +262,7 @@ namespace RalsaBex.Game
                 }
             }
         }
-        private async Task LogOutFromServer()
+        private async Task CheckSessionOnServer()
         {
             // As in GetResultFromServer, nothing is sent unless the session has an auth token.
             if (!string.IsNullOrEmpty(Static_RuntimeVariable.Common_Request.AuthToken) && Static_RuntimeVariable.Common_Request is not null)

@@ -20,7 +20,7 @@ namespace RalsaBex.Game;
 
 public partial class GameND : Form
 {
-    public async Task<DrawTimeList_Response?> GetRecentResultList()
+    public async Task<DrawTimeList_Response?> GetDrawTimeList()
     {
         // When the token is null or empty, or RetailerID is null, the method returns at once and
         // sends nothing.
@@ -111,7 +111,7 @@ public partial class GameND : Form
                 client.DefaultRequestHeaders.Accept.Clear();
                 client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                // Unlike GetRecentResultList, network and timeout exceptions are caught here and
+                // Unlike GetDrawTimeList, network and timeout exceptions are caught here and
                 // shown in a plain MessageBox, and the form stays open.
                 try
                 {
@@ -129,7 +129,7 @@ public partial class GameND : Form
                         else
                         {
                             // Service refusal and non-200 status both close the form, the same as
-                            // in GetRecentResultList.
+                            // in GetDrawTimeList.
                             this.Invoke((Action)(() =>
                             {
                                 ErrorMsgBox _error = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, response.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
@@ -258,12 +258,12 @@ public partial class GameND : Form
                         var _returnData = await response.Content.ReadAsStringAsync();
                         var ReturnData = JsonConvert.DeserializeObject<Models.TicketPost_Response>(_returnData);
 
-                        // A sold ticket is handed on to PostToServer on the UI thread.
+                        // A sold ticket is handed on to HandleSoldTicket on the UI thread.
                         if (ReturnData != null && ReturnData.Status)
                         {
                             this.Invoke((Action)(() =>
                             {
-                                PostToServer(ticketData, ReturnData);
+                                HandleSoldTicket(ticketData, ReturnData);
                             }));
                         }
                         else

@@ -142,7 +142,7 @@ namespace RalsaBex.Game
                                     // Invoke hands the reprint to the form's UI thread.
                                     this.Invoke(new Action(() =>
                                     {
-                                        RePrintAsync(TicketData, retData);
+                                        RePrintTicket(TicketData, retData);
                                     }));
 
                                 }

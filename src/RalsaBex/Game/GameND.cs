@@ -31,7 +31,6 @@ using static Static.Static_FixedVariable;
 using static Static.Static_RuntimeVariable;
 using DrawListRes = Models.DrawTimeList_Response;
 using GTypeRes = Models.GetGameDetails_Response;
-using TResult = Models.TicketPost_Response;
 using Timer = System.Timers.Timer;
 
 namespace RalsaBex.Game
@@ -255,7 +254,7 @@ namespace RalsaBex.Game
         /// longer than that.
         /// </summary>
         private bool _flagTimerExecuted_NewDraw = false;
-        private bool _flatTimerExecuted_Result = false;
+        private bool _flagTimerExecuted_Result = false;
         /// <summary>
         /// Fires every 1000 ms on a thread-pool thread, which is why DrawTimer_Elapsed marshals UI
         /// work through Invoke.
@@ -538,9 +537,9 @@ namespace RalsaBex.Game
             }
             else if (_DrawCountDown >= _GameTypeData.TimeSpan - 6 && _DrawCountDown < _GameTypeData.TimeSpan - 5)
             {
-                if (!_flatTimerExecuted_Result)
+                if (!_flagTimerExecuted_Result)
                 {
-                    _flatTimerExecuted_Result = true;
+                    _flagTimerExecuted_Result = true;
                     // Invoke hands the delegate to the UI thread, which then moves
                     // GetResultFromServer onto a worker thread so the tick is not held up.
                     Invoke((MethodInvoker)async delegate
@@ -568,8 +567,8 @@ namespace RalsaBex.Game
                 if (_flagTimerExecuted_NewDraw)
                     _flagTimerExecuted_NewDraw = false;
 
-                if (_flatTimerExecuted_Result)
-                    _flatTimerExecuted_Result = false;
+                if (_flagTimerExecuted_Result)
+                    _flagTimerExecuted_Result = false;
             }
 
             // Each refresh goes to a worker thread by the same Invoke and Task.Run route as the
@@ -581,7 +580,7 @@ namespace RalsaBex.Game
                 {
                     await Task.Run(delegate ()
                     {
-                        LogOutFromServer();
+                        CheckSessionOnServer();
                     });
                 });
                 elapsedSecondsforAuth = 0;
@@ -759,8 +758,8 @@ namespace RalsaBex.Game
         {
             // The report selector opens as a modal dialog. Focus returns to the first number card
             // only after it closes.
-            frmReportSelector form2 = new frmReportSelector();
-            form2.ShowDialog(this);
+            frmReportSelector form = new frmReportSelector();
+            form.ShowDialog(this);
             _PlacedItemList.FirstOrDefault().Value.FocusQuantity();
         }
 
