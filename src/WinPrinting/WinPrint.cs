@@ -345,8 +345,6 @@ namespace WinPrinting
                     }
                     break;
             }
-
-            return;
         }
 
     }

@@ -18,10 +18,10 @@ namespace RalsaBex.Controls
             set
             {
                 int val = value;
-                if (val < (int)0) val = 0;
+                if (val < 0) val = 0;
                 // If the limit were 50, setting 120 stores 50, and a zero stake is shown as an
                 // empty box.
-                if (val > (int)Static.Static_SettingsVariable.MaxBetQuantiy(ChanceType)) val = (int)Static.Static_SettingsVariable.MaxBetQuantiy(ChanceType);
+                if (val > Static.Static_SettingsVariable.MaxBetQuantiy(ChanceType)) val = Static.Static_SettingsVariable.MaxBetQuantiy(ChanceType);
                 _quantity = val;
                 txtCount.Text = (_quantity == 0) ? string.Empty : _quantity.ToString();
                 Quantity_Changed?.Invoke(this, EventArgs.Empty);
@@ -111,8 +111,8 @@ namespace RalsaBex.Controls
             // A failed parse, such as an empty box or a number past int range, leaves val at 0, so
             // clearing the box sets Quantity to zero.
             int.TryParse(txtCount.Text, out val);
-            if (val < (int)0) val = 0;
-            if (val > (int)Static.Static_SettingsVariable.MaxBetQuantiy(ChanceType)) val = (int)Static.Static_SettingsVariable.MaxBetQuantiy(ChanceType);
+            if (val < 0) val = 0;
+            if (val > Static.Static_SettingsVariable.MaxBetQuantiy(ChanceType)) val = Static.Static_SettingsVariable.MaxBetQuantiy(ChanceType);
             // The setter rewrites the box, so a clamped value runs this handler once more and then
             // stops, since the text no longer changes.
             Quantity = val;

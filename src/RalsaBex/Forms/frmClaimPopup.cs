@@ -274,8 +274,7 @@ namespace RalsaBex.Forms
                         }
                         catch (Exception ex)
                         {
-                            var error = ex;
-                            MessageBox.Show(error.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                     finally
@@ -346,8 +345,7 @@ namespace RalsaBex.Forms
                     }
                     catch (Exception ex)
                     {
-                        var error = ex;
-                        MessageBox.Show(error.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
@@ -360,7 +358,6 @@ namespace RalsaBex.Forms
         {
             if (!string.IsNullOrEmpty(Static.Static_RuntimeVariable.Common_Request.AuthToken) && Static.Static_RuntimeVariable.Common_Request?.RetailerID != null)
             {
-                var ReturnData = new Models.RetailerTicketList_Response();
                 StringContent PostData = new StringContent(JsonConvert.SerializeObject(Static.Static_RuntimeVariable.Common_Request), Encoding.UTF8, "application/json");
                 var ServiceURL = String.Format(Static.Static_ServiceVariable.ServiceURL_RetailerTicketInfoByID, TicketID.ToString());
                 using (HttpClient client = new HttpClient())
@@ -374,10 +371,8 @@ namespace RalsaBex.Forms
                         if (result.StatusCode == HttpStatusCode.OK)
                         {
                             var stringData = await result.Content.ReadAsStringAsync();
-                            // Replaces the empty response created above; frmClaimPopup_Load checks
-                            // the result for null and an empty datalist.
-                            ReturnData = JsonConvert.DeserializeObject<Models.RetailerTicketList_Response>(stringData);
-                            return ReturnData;
+                            // frmClaimPopup_Load checks the result for null and an empty datalist.
+                            return JsonConvert.DeserializeObject<Models.RetailerTicketList_Response>(stringData);
                         }
                         else
                         {

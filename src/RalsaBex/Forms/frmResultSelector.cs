@@ -52,7 +52,7 @@ namespace RalsaBex.Forms
 
             // Text is the displayed DrawName of the selected item, which the viewer uses as its
             // title data.
-            string drawName = (string)comboDrawName.Text;
+            string drawName = comboDrawName.Text;
 
             if (isApiCallInProgress)
                 return;

@@ -176,7 +176,7 @@ namespace RalsaBex.Game
                     // Exceptions, including a timeout, which HttpClient reports as
                     // TaskCanceledException, are shown as a plain message box while the form stays
                     // open.
-                    MessageBox.Show((ex).Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -211,7 +211,7 @@ namespace RalsaBex.Game
             }
             catch (Exception ex)
             {
-                MessageBox.Show((ex).Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -252,13 +252,13 @@ namespace RalsaBex.Game
                         }
                         catch (Exception ex)
                         {
-                            MessageBox.Show((ex).Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show((ex).Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -317,7 +317,7 @@ namespace RalsaBex.Game
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show((ex).Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }

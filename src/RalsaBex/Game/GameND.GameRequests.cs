@@ -71,8 +71,6 @@ public partial class GameND : Form
                             // form would hit a disposed control.
                             this.Close();
                             this.Dispose();
-
-                            _error = null;
                         }));
                     }
                 }
@@ -84,8 +82,6 @@ public partial class GameND : Form
                         _error.ShowDialog(this);
                         this.Close();
                         this.Dispose();
-
-                        _error = null;
                     }));
                 }
             }
@@ -136,8 +132,6 @@ public partial class GameND : Form
                                 _error.ShowDialog(this);
                                 this.Close();
                                 this.Dispose();
-
-                                _error = null;
                             }));
                         }
                     }
@@ -149,8 +143,6 @@ public partial class GameND : Form
                             _error.ShowDialog(this);
                             this.Close();
                             this.Dispose();
-
-                            _error = null;
                         }));
                     }
                 }
@@ -204,8 +196,6 @@ public partial class GameND : Form
                                 _error.ShowDialog(this);
                                 this.Close();
                                 this.Dispose();
-
-                                _error = null;
                             }));
                         }
                     }
@@ -217,8 +207,6 @@ public partial class GameND : Form
                             _error.ShowDialog(this);
                             this.Close();
                             this.Dispose();
-
-                            _error = null;
                         }));
                     }
                 }
@@ -283,8 +271,6 @@ public partial class GameND : Form
                             _error.ShowDialog(this);
                             this.Close();
                             this.Dispose();
-
-                            _error = null;
                         }));
                     }
                 }

@@ -81,8 +81,6 @@ namespace RalsaBex.Game
                                     // opens with no text.
                                     MessageBox.Show(retData?.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
-                                strData = null;
-                                retData = null;
                             }
                             else //Failure...
                             {
@@ -95,10 +93,8 @@ namespace RalsaBex.Game
                                     // ShowDialog blocks until the user dismisses the error, and only
                                     // then is the form closed and disposed.
                                     frmError.ShowDialog(this); this.Close(); this.Dispose();
-                                    frmError = null;
                                 }));
                             }
-                            httpResponseMessage = null;
                         }
                         catch (Exception ex)
                         {
@@ -152,8 +148,6 @@ namespace RalsaBex.Game
                                     // body shows the service's message, or an empty box.
                                     MessageBox.Show(retData?.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
-                                strData = null;
-                                retData = null;
                             }
                             else //Failure...
                             {
@@ -163,10 +157,8 @@ namespace RalsaBex.Game
                                 {
                                     ErrorMsgBox frmError = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, httpResponseMessage.StatusCode.ToString(), "Login", Common.ErrorCategory.Ethernet);
                                     frmError.ShowDialog(this); this.Close(); this.Dispose();
-                                    frmError = null;
                                 }));
                             }
-                            httpResponseMessage = null;
                         }
                         catch (Exception ex)
                         {
@@ -238,8 +230,6 @@ namespace RalsaBex.Game
                                         this.Close(); this.Dispose();
                                     }));
                                 }
-                                strData = null;
-                                retData = null;
                             }
                             else //Failure...
                             {
@@ -249,10 +239,8 @@ namespace RalsaBex.Game
                                 {
                                     ErrorMsgBox frmError = new ErrorMsgBox(Static_FixedVariable.Error_Code_NetworkIssue, httpResponseMessage.StatusCode.ToString(), "Reload", Common.ErrorCategory.Ethernet);
                                     frmError.ShowDialog(this); this.Close(); this.Dispose();
-                                    frmError = null;
                                 }));
                             }
-                            httpResponseMessage = null;
                         }
                         catch (Exception ex)
                         {

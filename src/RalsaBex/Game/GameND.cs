@@ -312,7 +312,7 @@ namespace RalsaBex.Game
             // Betting stays locked from the moment the screen opens until the timer's new-draw
             // step clears the lock.
             _LockUI = true;
-            ChangeChip(1);
+            ChangeChip(Static_RuntimeVariable.DefaultChip);
             UpdateLightBulb();
             RefreshBalance();
             timerInternetLight.Enabled = true;
@@ -519,7 +519,7 @@ namespace RalsaBex.Game
                 double toPrint = _DrawCountDown - 1;
                 Invoke((MethodInvoker)delegate
                 {
-                    lblLeftTime.Text = toPrint > 0 ? SecondToMinSec(toPrint).ToString() : String.Empty;
+                    lblLeftTime.Text = toPrint > 0 ? SecondToMinSec(toPrint) : String.Empty;
                 });
             }
             // The countdown is an int, so this window only matches zero, and the flag stops a
@@ -554,7 +554,7 @@ namespace RalsaBex.Game
 
 
             // ********** 5 SECOND CHECKER
-            if(_DrawCountDown >= 1 && _DrawCountDown < 5)
+            if(_DrawCountDown >= 1 && _DrawCountDown < Static_SettingsVariable.LastBetBeforeDrawTime)
             {   
                 // At countdown zero the new-draw step has just opened the next draw, so the lock
                 // starts at one.
