@@ -1,5 +1,5 @@
 /*
- * Jobs 2 to 12 and 17 to 19: the game screen as the login window opens it, against the stand-in.
+ * The game screen as the login window opens it, against the stand-in.
  * The countdown tests stop the screen's own timer and step it one tick at a time.
  */
 using System.Text.RegularExpressions;

@@ -1,6 +1,5 @@
 /*
- * The rules of the public helpers the jobs rest on (JOBS.md row 20) and of a number card's
- * clamping (row 6).
+ * The rules of the public helpers the screens rest on and of a number card's clamping.
  */
 using System.Data;
 using Models;

@@ -1,5 +1,5 @@
 /*
- * Job 1: the login window against the stand-in.
+ * The login window against the stand-in.
  */
 using RalsaBex.Forms;
 using RalsaBex.Game;

@@ -1,6 +1,6 @@
 /*
- * Jobs 13 to 16: claim, cancel, old results and history, through the windows the game screen
- * opens, against the stand-in.
+ * Claim, cancel, old results and history, through the windows the game screen opens, against
+ * the stand-in.
  */
 using RalsaBex.Forms;
 using RalsaBex.Game;
