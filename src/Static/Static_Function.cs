@@ -128,9 +128,9 @@ namespace Static
         /// <summary>
         /// Matches the result as an exact string, so "01" is neither green nor red. "0" and "00"
         /// are dark green and the listed numbers are red. Anything else, including text that is not
-        /// a number, is black, or white when ReverBlack is set.
+        /// a number, is black, or white when ReverseBlack is set.
         /// </summary>
-        public static Color RouletteColorByResult(string result, bool IsMini = false, bool ReverBlack = false)
+        public static Color RouletteColorByResult(string result, bool IsMini = false, bool ReverseBlack = false)
         {
             string[] redArray = { "1", "3", "5", "7", "9", "12", "14", "16", "18", "19", "21", "23", "25", "27", "30", "32", "34", "36" };
             string[] greenArray = { "0", "00" };
@@ -145,7 +145,7 @@ namespace Static
             }
             else
             {
-                if (ReverBlack)
+                if (ReverseBlack)
                 {
                     FinalColor = Color.White;
                 }
@@ -157,7 +157,7 @@ namespace Static
 
             // These checks run after the main choice. With IsMini set, "11" becomes red even
             // though it is not in redArray. "12", which is red on the full table, becomes black,
-            // or white when ReverBlack is also set.
+            // or white when ReverseBlack is also set.
             if (IsMini && result == "11")
             {
                 FinalColor = Color.Red;
@@ -166,7 +166,7 @@ namespace Static
             {
                 FinalColor = Color.Black;
             }
-            if (IsMini && result == "12" && ReverBlack)
+            if (IsMini && result == "12" && ReverseBlack)
             {
                 FinalColor = Color.White;
             }

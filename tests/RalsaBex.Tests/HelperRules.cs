@@ -40,7 +40,7 @@ public class HelperRules(Terminal terminal)
         Assert.Equal(Color.DarkGreen, Static_Function.RouletteColorByResult("00"));
         Assert.Equal(Color.Red, Static_Function.RouletteColorByResult("12"));
         Assert.Equal(Color.Black, Static_Function.RouletteColorByResult("01"));
-        Assert.Equal(Color.White, Static_Function.RouletteColorByResult("2", ReverBlack: true));
+        Assert.Equal(Color.White, Static_Function.RouletteColorByResult("2", ReverseBlack: true));
         Assert.Equal(Color.Red, Static_Function.RouletteColorByResult("11", IsMini: true));
         Assert.Equal(Color.White, Static_Function.RouletteColorByResult("12", true, true));
         Assert.Equal(Color.Red, Static_Function.LC12ColorByResult("10"));

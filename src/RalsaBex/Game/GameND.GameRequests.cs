@@ -28,7 +28,7 @@ public partial class GameND : Form
         {
             // The request body is the shared Common_Request serialized with Newtonsoft defaults,
             // so any change to that object changes every call that sends it.
-            StringContent __content = new StringContent(JsonConvert.SerializeObject(Static_RuntimeVariable.Common_Request), Encoding.UTF8, "application/json");
+            StringContent content = new StringContent(JsonConvert.SerializeObject(Static_RuntimeVariable.Common_Request), Encoding.UTF8, "application/json");
             String urlString = Static_ServiceVariable.ServiceURL_DrawTimeList;
 
             // A new client is made for each call and disposed when the using block ends, so no
@@ -44,13 +44,13 @@ public partial class GameND : Form
 
                 // urlString is resolved against BaseAddress, so a relative path in the setting
                 // becomes a path under ServiceBaseURL.
-                var response = await client.PostAsync(urlString, __content);
+                var response = await client.PostAsync(urlString, content);
                 // Only exactly 200 counts as success; for example, 201 or 204 goes to the error
                 // branch below.
                 if (response.StatusCode == System.Net.HttpStatusCode.OK)
                 {
-                    var _returnData = await response.Content.ReadAsStringAsync();
-                    var ReturnData = JsonConvert.DeserializeObject<DrawTimeList_Response>(_returnData);
+                    var output = await response.Content.ReadAsStringAsync();
+                    var ReturnData = JsonConvert.DeserializeObject<DrawTimeList_Response>(output);
 
                     // A body that deserializes to null and a body with Status false both lead to
                     // the error box.
@@ -97,7 +97,7 @@ public partial class GameND : Form
     {
         if (!string.IsNullOrEmpty(Static_RuntimeVariable.Common_Request.AuthToken) && Static_RuntimeVariable.Common_Request?.RetailerID != null)
         {
-            StringContent __content = new StringContent(JsonConvert.SerializeObject(Static_RuntimeVariable.Common_Request), Encoding.UTF8, "application/json");
+            StringContent content = new StringContent(JsonConvert.SerializeObject(Static_RuntimeVariable.Common_Request), Encoding.UTF8, "application/json");
             String urlString = String.Format(Static_ServiceVariable.ServiceURL_GetGameDetails, FirstTimeRun);
 
             using (HttpClient client = new HttpClient())
@@ -111,11 +111,11 @@ public partial class GameND : Form
                 // shown in a plain MessageBox, and the form stays open.
                 try
                 {
-                    var response = await client.PostAsync(urlString, __content);
+                    var response = await client.PostAsync(urlString, content);
                     if (response.StatusCode == System.Net.HttpStatusCode.OK)
                     {
-                        var _returnData = await response.Content.ReadAsStringAsync();
-                        var ReturnData = JsonConvert.DeserializeObject<GetGameDetails_Response>(_returnData);
+                        var output = await response.Content.ReadAsStringAsync();
+                        var ReturnData = JsonConvert.DeserializeObject<GetGameDetails_Response>(output);
 
                         // The game details go back to LoadGameDetailsFromServer.
                         if (ReturnData != null && ReturnData.Status)
@@ -165,7 +165,7 @@ public partial class GameND : Form
     {
         if (!string.IsNullOrEmpty(Static_RuntimeVariable.Common_Request.AuthToken) && Static_RuntimeVariable.Common_Request?.RetailerID != null)
         {
-            StringContent __content = new StringContent(JsonConvert.SerializeObject(Static_RuntimeVariable.Common_Request), Encoding.UTF8, "application/json");                
+            StringContent content = new StringContent(JsonConvert.SerializeObject(Static_RuntimeVariable.Common_Request), Encoding.UTF8, "application/json");                
             String urlString = Static_ServiceVariable.ServiceURL_GetRecentResult;
 
             using (HttpClient client = new HttpClient())
@@ -177,11 +177,11 @@ public partial class GameND : Form
 
                 try
                 {
-                    var response = await client.PostAsync(urlString, __content);
+                    var response = await client.PostAsync(urlString, content);
                     if (response.StatusCode == System.Net.HttpStatusCode.OK)
                     {
-                        var _returnData = await response.Content.ReadAsStringAsync();
-                        var ReturnData = JsonConvert.DeserializeObject<GetRecentResult_Response>(_returnData);
+                        var output = await response.Content.ReadAsStringAsync();
+                        var ReturnData = JsonConvert.DeserializeObject<GetRecentResult_Response>(output);
 
                         // The recent results go back to LoadOldResultFromServer.
                         if (ReturnData != null && ReturnData.Status)
@@ -228,7 +228,7 @@ public partial class GameND : Form
     {
         if (!string.IsNullOrEmpty(Static_RuntimeVariable.Common_Request.AuthToken) && Static_RuntimeVariable.Common_Request?.RetailerID != null)
         {
-            StringContent __content = new StringContent(JsonConvert.SerializeObject(ticketData), Encoding.UTF8, "application/json");
+            StringContent content = new StringContent(JsonConvert.SerializeObject(ticketData), Encoding.UTF8, "application/json");
             String urlString = Static_ServiceVariable.ServiceURL_TicketPost;
 
             using (HttpClient client = new HttpClient())
@@ -240,11 +240,11 @@ public partial class GameND : Form
 
                 try
                 {
-                    var response = await client.PostAsync(urlString, __content);
+                    var response = await client.PostAsync(urlString, content);
                     if (response.StatusCode == System.Net.HttpStatusCode.OK)
                     {
-                        var _returnData = await response.Content.ReadAsStringAsync();
-                        var ReturnData = JsonConvert.DeserializeObject<Models.TicketPost_Response>(_returnData);
+                        var output = await response.Content.ReadAsStringAsync();
+                        var ReturnData = JsonConvert.DeserializeObject<Models.TicketPost_Response>(output);
 
                         // A sold ticket is handed on to HandleSoldTicket on the UI thread.
                         if (ReturnData != null && ReturnData.Status)
