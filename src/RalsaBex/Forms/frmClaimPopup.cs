@@ -7,9 +7,7 @@
  * the retailer's shared balance and the popup. The Show methods swap which buttons are visible,
  * and No and Ok both close and dispose the form.
  */
-using BarcodeStandard;
 using Newtonsoft.Json;
-using SkiaSharp;
 using System;
 using System.Net;
 using System.Net.Http;

@@ -10,16 +10,10 @@
 using System.Windows.Forms;
 using Static;
 using Newtonsoft.Json;
-using System.Drawing.Text;
-using System.Management;
 using System.Text;
-using RalsaBex.Services;
-using SkiaSharp;
 using Models;
 using RalsaBex.Forms;
-using System.Net.NetworkInformation;
 using System;
-using System.Security.Cryptography.X509Certificates;
 using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
