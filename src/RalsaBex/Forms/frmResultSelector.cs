@@ -123,26 +123,19 @@ namespace RalsaBex.Forms
                             {
                                 // An empty list is bound as well, so the combo box no longer
                                 // offers the draws of the date shown before.
-                                if (jsonResult.Datalist.Count > 0)
-                                {
-                                    var drawData = jsonResult.Datalist.ToList();
+                                var drawData = jsonResult.Datalist.ToList();
 
-                                    // Runs on a pool thread through Task.Run, so the binding must
-                                    // be marshalled to the UI thread.
-                                    this.Invoke((MethodInvoker)(() =>
+                                // Runs on a pool thread through Task.Run, so the binding must
+                                // be marshalled to the UI thread.
+                                this.Invoke((MethodInvoker)(() =>
+                                {
+                                    comboDrawName.DataSource = drawData;
+                                    if (drawData.Count > 0)
                                     {
-                                        comboDrawName.DataSource = drawData;
-                                        if (drawData.Count > 0)
-                                        {
-                                            comboDrawName.SelectedIndex = 0;
-                                        }
+                                        comboDrawName.SelectedIndex = 0;
+                                    }
 
-                                    }));
-                                }
-                                else
-                                {
-                                    this.Invoke((MethodInvoker)(() => comboDrawName.DataSource = jsonResult.Datalist));
-                                }
+                                }));
                             }
                             else
                             {
